@@ -1,0 +1,175 @@
+using System;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.Reflection;
+using System.IO;
+using System.Threading.Tasks;
+
+using Serilog;
+using Serilog.Events;
+using Serilog.Debugging;
+
+using Outlook = Microsoft.Office.Interop.Outlook;
+using Office = Microsoft.Office.Core;
+
+using OutlookAddIn.Configuration;
+using OutlookAddIn.Extensions;
+
+namespace OutlookAddIn
+{
+    public sealed partial class ThisAddIn
+    {
+        public static AppConfig AppConfig
+        {
+            get
+            {
+                if (_appConfig == null)
+                {
+                    // The field is assigned before Logger is read on the next line, because the
+                    // Logger getter reads AppConfig.LogLevel and would otherwise re-enter this
+                    // constructor path.
+                    _appConfig = new AppConfig(new Properties.Settings(), null);
+                    _appConfig.Logger = Logger;
+                }
+                return _appConfig;
+            }
+        }
+
+        public static ILogger Logger
+        {
+            get
+            {
+                // This runs on every read of Logger, not only when the logger is first built.
+                // Serilog's own internal errors go to the console.
+                SelfLog.Enable(msg => Console.WriteLine(msg));
+
+                if (_logger == null)
+                {
+                    var loggerConfiguration = new LoggerConfiguration();
+                    // Reading AppConfig here can build the configuration, which in turn reads
+                    // Logger. That nested read finds _logger still null.
+                    loggerConfiguration.MinimumLevel.Is(AppConfig.LogLevel);
+
+                    if (AppConfig.EnableDebugConsoleLog == true)
+                    {
+                        const string outputTemplate = "[{Timestamp:HH:mm:ss} {Level:u3}] {Message:lj}{NewLine}{Exception}";
+                        // The sink accepts Verbose, so only the minimum level set above filters
+                        // debug output.
+                        loggerConfiguration.WriteTo.Debug(LogEventLevel.Verbose, outputTemplate: outputTemplate);
+                    }
+
+                    if (AppConfig.EnableFileLog == true)
+                    {
+                        // The trailing hyphen is deliberate. With daily rolling, Serilog inserts
+                        // the date (yyyyMMdd) before the extension, giving one file per day such
+                        // as ERV-Outlook-AddIn-yyyyMMdd.log.
+                        var fileName = "ERV-Outlook-AddIn-.log";
+                        var path = Path.Combine(AppConfig.LogFileDirectory, fileName);
+                        var outputTemplate = "{Timestamp:yyyy-MM-dd HH:mm:ss.fff zzz} [{Level:u3}] {Message:lj}{NewLine}{Exception}";
+                        // The sink does not roll on size. Once a day's file reaches 1 GiB, further
+                        // events for that day are dropped.
+                        long? fileSizeLimitBytes = 1024L * 1024L * 1024L; // 1 GiB
+                        // A null retainedFileCountLimit keeps every daily file, and a null
+                        // flushToDiskInterval disables periodic flushing.
+                        loggerConfiguration.WriteTo.File(path: path, restrictedToMinimumLevel: LogEventLevel.Verbose, outputTemplate: outputTemplate, fileSizeLimitBytes: fileSizeLimitBytes, flushToDiskInterval: null, rollingInterval: RollingInterval.Day, retainedFileCountLimit: null);
+                    }
+
+                    _logger = loggerConfiguration.CreateLogger();
+                }
+
+                return _logger;
+            }
+        }
+
+        private void ThisAddIn_Startup(object sender, EventArgs e)
+        {
+            // Time the startup of this add-in for debugging
+            var stopwatch = new Stopwatch();
+            Logger.Debug("Begin Startup");
+            stopwatch.Start();
+            
+            // Get version info
+            try
+            {
+                Version version = GetType().Assembly.GetName().Version;
+                String fileLocation = GetType().Assembly.Location;
+                // This turns the path into a file URI and back to backslashes. Characters such as
+                // spaces come out percent-encoded, so the logged location is not a plain path.
+                String fileLocationUri = (new Uri(fileLocation)).AbsoluteUri.Replace('/', '\\');
+                String assemblyFileVersion = FileVersionInfo.GetVersionInfo(fileLocation).FileVersion;
+                Logger.Information("Plugin location: {fileLocation}, Assembly version: {assemblyVersion}, File version: {fileVersion}", fileLocationUri, version, assemblyFileVersion);
+                // This is only set when reading succeeds. On failure it keeps its previous value.
+                AssemblyFileVersion = assemblyFileVersion;
+            }
+            catch (Exception error)
+            {
+                Logger.Error(error, "Unable to read file version info.");
+            }
+            Logger.Debug($"Finished reading assembly version. Before reading court list: {stopwatch.Elapsed}");
+
+            // Read data from resources
+            var readCourtListTask = new Task(() => CourtList = Properties.Resources.GDS_Gerichte.GetResource(Logger, nameof(CourtList)));
+            // Each task writes a different property, so the tasks never assign the same member.
+            readCourtListTask.Start();
+            Logger.Debug($"Created task read court list and started: {stopwatch.Elapsed}");
+
+            var readSubjectAreaListTask = new Task(() => SubjectAreaList = Properties.Resources.GDS_Sachgebiet.GetResource(Logger, nameof(SubjectAreaList)));
+            readSubjectAreaListTask.Start();
+            Logger.Debug($"Created and started task loading subject area list: {stopwatch.Elapsed}");
+
+            var readDocumentClassListTask = new Task(() => DocumentClassList = Properties.Resources.GDS_Dokumentklasse.GetResource(Logger, nameof(DocumentClassList)));
+            readDocumentClassListTask.Start();
+            Logger.Debug($"Created and started task loading document class list: {stopwatch.Elapsed}");
+
+            var readDocumentConfidentialityListTask = new Task(() => DocumentConfidentialityList = Properties.Resources.GDS_Vertraulichkeitsstufe.GetResource(Logger, nameof(DocumentConfidentialityList)));
+            readDocumentConfidentialityListTask.Start();
+            Logger.Debug($"Created and started task loading document confidentiality list: {stopwatch.Elapsed}");
+
+            var readSendingPriorityListTask = new Task(() => SendingPriorityList = Properties.Resources.GDS_Sendungsprioritaet.GetResource(Logger, nameof(SendingPriorityList)));
+            readSendingPriorityListTask.Start();
+            Logger.Debug($"Created and started task loading sending priority list: {stopwatch.Elapsed}");
+
+            var readPartyRoleNameListTask = new Task(() => PartyRoleNameList = Properties.Resources.GDS_Rollenbezeichnung.GetResource(Logger, nameof(PartyRoleNameList)));
+            readPartyRoleNameListTask.Start();
+            Logger.Debug($"Created and started task loading party role name list: {stopwatch.Elapsed}");
+
+            var readPartyServiceDesignationListTask = new Task(() => PartyServiceDesignationList = Properties.Resources.GDS_Dienstbezeichnung.GetResource(Logger, nameof(PartyServiceDesignationList)));
+            readPartyServiceDesignationListTask.Start();
+            Logger.Debug($"Created and started task loading party service designation list: {stopwatch.Elapsed}");
+
+            var readPartyGenderListTask = new Task(() => PartyGenderList = Properties.Resources.GDS_Geschlecht.GetResource(Logger, nameof(PartyGenderList)));
+            readPartyGenderListTask.Start();
+            Logger.Debug($"Created and started task loading party gender list: {stopwatch.Elapsed}");
+
+            var readPartyLawOfficeFormListTask = new Task(() => PartyLawOfficeFormList = Properties.Resources.GDS_Kanzleiform.GetResource(Logger, nameof(PartyLawOfficeFormList)));
+            readPartyLawOfficeFormListTask.Start();
+            Logger.Debug($"Created and started task loading party law office form list: {stopwatch.Elapsed}");
+
+            var readPartyLegalFormListTask = new Task(() => PartyLegalFormList = Properties.Resources.Rechtsformen.GetResource(Logger, nameof(PartyLegalFormList)));
+            readPartyLegalFormListTask.Start();
+            Logger.Debug($"Created and started task loading party legal form list: {stopwatch.Elapsed}");
+
+            // This blocks the startup thread until every list is loaded. If any task throws,
+            // WaitAll raises an AggregateException after all tasks end, and startup fails.
+            Task.WaitAll(readCourtListTask, readSubjectAreaListTask, readDocumentClassListTask, readDocumentConfidentialityListTask,
+                         readSendingPriorityListTask, readPartyRoleNameListTask, readPartyServiceDesignationListTask, readPartyGenderListTask,
+                         readPartyLawOfficeFormListTask, readPartyLegalFormListTask);
+            stopwatch.Stop();
+            Logger.Debug($"Waited for all tasks to finish: {stopwatch.Elapsed}");
+        }
+
+        private void ThisAddIn_Shutdown(object sender, EventArgs e)
+        {
+            // This flushes the static Log.Logger. Events buffered by the file sink are only
+            // written out if they go through that logger.
+            Log.CloseAndFlush();
+        }
+
+        private void ThisAddIn_Quit()
+        {
+            // This reuses the shutdown path. The handler ignores its arguments, so a null sender
+            // is acceptable.
+            ThisAddIn_Shutdown(null, EventArgs.Empty);
+        }
+    }
+}

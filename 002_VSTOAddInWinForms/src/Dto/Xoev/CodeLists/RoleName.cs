@@ -1,0 +1,13 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using VSTOAddInWinForms.Helper.JsonConverters;
+
+namespace VSTOAddInWinForms.Dto.Xoev.CodeLists
+{
+    /// <summary>
+    /// A code list entry whose key RoleNameConverter checks against its configured list.
+    /// </summary>
+    public class RoleName : GenericKeyValuePair<string, string>
+    {
+    }
+}
