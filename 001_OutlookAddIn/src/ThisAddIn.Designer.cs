@@ -13,6 +13,12 @@ namespace OutlookAddIn
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
     public sealed partial class ThisAddIn : Microsoft.Office.Tools.Outlook.OutlookAddInBase
     {
+        internal Microsoft.Office.Tools.CustomTaskPaneCollection CustomTaskPanes;
+
+        internal Outlook.Application Application;
+
+        private object missing;
+
         [DebuggerNonUserCode]
         [EditorBrowsable(EditorBrowsableState.Never)]
         public ThisAddIn(Microsoft.Office.Tools.Outlook.Factory factory, IServiceProvider serviceProvider)
@@ -143,5 +149,17 @@ namespace OutlookAddIn
             CustomTaskPanes.Dispose();
             base.OnShutdown();
         }
+    }
+
+    [DebuggerNonUserCode]
+    internal sealed partial class Globals
+    {
+        private Globals()
+        {
+        }
+
+        internal static ThisAddIn ThisAddIn { get; set; }
+
+        internal static Microsoft.Office.Tools.Outlook.Factory Factory { get; set; }
     }
 }

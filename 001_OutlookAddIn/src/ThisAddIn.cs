@@ -10,15 +10,47 @@ using Serilog.Events;
 using Serilog.Debugging;
 
 using Outlook = Microsoft.Office.Interop.Outlook;
-using Office = Microsoft.Office.Core;
 
 using OutlookAddIn.Configuration;
 using OutlookAddIn.Extensions;
+
+using VSTOAddInWinForms;
+using VSTOAddInWinForms.Dto;
 
 namespace OutlookAddIn
 {
     public sealed partial class ThisAddIn
     {
+        private static AppConfig _appConfig;
+        private static ILogger _logger;
+
+        /// <summary>
+        /// Kept in a field so that its NewInspector subscription lives as long as the add-in.
+        /// </summary>
+        private Outlook.Inspectors _inspectors;
+
+        public string AssemblyFileVersion { get; private set; }
+
+        public JSONCodelistEntity CourtList { get; private set; }
+
+        public JSONCodelistEntity SubjectAreaList { get; private set; }
+
+        public JSONCodelistEntity DocumentClassList { get; private set; }
+
+        public JSONCodelistEntity DocumentConfidentialityList { get; private set; }
+
+        public JSONCodelistEntity SendingPriorityList { get; private set; }
+
+        public JSONCodelistEntity PartyRoleNameList { get; private set; }
+
+        public JSONCodelistEntity PartyServiceDesignationList { get; private set; }
+
+        public JSONCodelistEntity PartyGenderList { get; private set; }
+
+        public JSONCodelistEntity PartyLawOfficeFormList { get; private set; }
+
+        public JSONCodelistEntity PartyLegalFormList { get; private set; }
+
         public static AppConfig AppConfig
         {
             get
@@ -170,6 +202,37 @@ namespace OutlookAddIn
             // This reuses the shutdown path. The handler ignores its arguments, so a null sender
             // is acceptable.
             ThisAddIn_Shutdown(null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A compose window opened for a mail gets the form, unless its recipients are rejected.
+        /// </summary>
+        private void Inspectors_NewInspector(Outlook.Inspector inspector)
+        {
+            if (inspector.CurrentItem is not Outlook.MailItem mail)
+            {
+                return;
+            }
+
+            var form = new FormAttachmentHandling(mail, AppConfig, Logger, AssemblyFileVersion, Application.Version,
+                CourtList, SubjectAreaList, DocumentClassList, DocumentConfidentialityList, SendingPriorityList,
+                PartyRoleNameList, PartyServiceDesignationList, PartyGenderList, PartyLawOfficeFormList, PartyLegalFormList);
+            mail.AttachmentAdd += form.AttachmentAdded;
+            mail.AttachmentRemove += form.AttachmentRemoved;
+
+            if (!form.HandleRecipient())
+            {
+                form.Show();
+            }
+        }
+
+        private void InternalStartup()
+        {
+            Startup += new EventHandler(ThisAddIn_Startup);
+            Shutdown += new EventHandler(ThisAddIn_Shutdown);
+            ((Outlook.ApplicationEvents_11_Event)Application).Quit += new Outlook.ApplicationEvents_11_QuitEventHandler(ThisAddIn_Quit);
+            _inspectors = Application.Inspectors;
+            _inspectors.NewInspector += new Outlook.InspectorsEvents_NewInspectorEventHandler(Inspectors_NewInspector);
         }
     }
 }

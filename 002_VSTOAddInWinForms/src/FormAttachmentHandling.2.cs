@@ -10,6 +10,7 @@ using VSTOAddInWinForms.Dto.Xoev;
 using VSTOAddInWinForms.Extensions;
 using VSTOAddInWinForms.Helper;
 using Outlook = Microsoft.Office.Interop.Outlook;
+using ControlHelper = VSTOAddInWinForms.Helper.ControlHelper;
 
 namespace VSTOAddInWinForms
 {
@@ -214,19 +215,19 @@ namespace VSTOAddInWinForms
                 {
                     state.RecipientSign = headerValue;
                 },
-                [StaticEmailHeader.VELRATIA_ERV_RECIPIENT_COURT] = (headerValue, state) =>
+                [StaticEmailHeader.PROGOV_ERV_RECIPIENT_COURT] = (headerValue, state) =>
                 {
                     state.CourtNameId = headerValue;
                 },
-                [StaticEmailHeader.VELRATIA_ERV_SUBJECT_AREA] = (headerValue, state) =>
+                [StaticEmailHeader.PROGOV_ERV_SUBJECT_AREA] = (headerValue, state) =>
                 {
                     state.SubjectArea = headerValue;
                 },
-                [StaticEmailHeader.VELRATIA_ERV_SENDING_PRIO] = (headerValue, state) =>
+                [StaticEmailHeader.PROGOV_ERV_SENDING_PRIO] = (headerValue, state) =>
                 {
                     state.SendingPriority = headerValue;
                 },
-                [StaticEmailHeader.VELRATIA_ATTACHMENT_NETWORK_FOLDER] = (headerValue, state) =>
+                [StaticEmailHeader.PROGOV_ATTACHMENT_NETWORK_FOLDER] = (headerValue, state) =>
                 {
                     state.DirectoryFolder = headerValue;
                 }
@@ -257,7 +258,7 @@ namespace VSTOAddInWinForms
 
         private void ProcessPartyEmailHeader(Outlook.MailItem thisMail, Dto.SavedEmailMetadata savedState, ILogger logger)
         {
-            var courtProceedingAttributesHeader = StaticEmailHeader.VELRATIA_ERV_COURT_PROCEEDING_ATTRIBUTES;
+            var courtProceedingAttributesHeader = StaticEmailHeader.PROGOV_ERV_COURT_PROCEEDING_ATTRIBUTES;
 
             var headerPayloadCourtProceedingAttributes = thisMail.GetDecodedEmailHeader(courtProceedingAttributesHeader, logger);
 
@@ -267,26 +268,7 @@ namespace VSTOAddInWinForms
 
                 try
                 {
-                    // The converters read their valid pairs from static state, so it has to be set
-                    // before Deserialize runs. The state is shared by every use of these
-                    // converters.
-                    Dto.Xoev.RoleNameConverter.SetValidKeyValuePairs(PartyRoleNameList.Entries);
-                    Dto.Xoev.ServiceDesignationConverter.SetValidKeyValuePairs(PartyServiceDesignationList.Entries);
-                    Dto.Xoev.LawOfficeTypeConverter.SetValidKeyValuePairs(PartyLawOfficeFormList.Entries);
-                    Dto.Xoev.LegalFormConverter.SetValidKeyValuePairs(PartyLegalFormList.Entries);
-                    Dto.Xoev.GenderConverter.SetValidKeyValuePairs(PartyGenderList.Entries);
-
-                    var jsonSerializerOptions = new System.Text.Json.JsonSerializerOptions
-                    {
-                        Converters =
-                        {
-                            new Dto.Xoev.RoleNameConverter(),
-                            new Dto.Xoev.ServiceDesignationConverter(),
-                            new Dto.Xoev.LawOfficeTypeConverter(),
-                            new Dto.Xoev.LegalFormConverter(),
-                            new Dto.Xoev.GenderConverter()
-                        }
-                    };
+                    var jsonSerializerOptions = CreateCourtProceedingAttributesSerializerOptions();
 
                     savedState.CourtProceedingAttributes = System.Text.Json.JsonSerializer.Deserialize<Dto.Xoev.CourtProceedingAttributes>(headerPayloadCourtProceedingAttributes, jsonSerializerOptions);
 
@@ -297,6 +279,33 @@ namespace VSTOAddInWinForms
                     logger.Error(ex, "Error deserializing court proceeding attributes from JSON: {json}", headerPayloadCourtProceedingAttributes);
                 }
             }
+        }
+
+        /// <summary>
+        /// The options that read and write the court proceeding attributes.
+        /// </summary>
+        private System.Text.Json.JsonSerializerOptions CreateCourtProceedingAttributesSerializerOptions()
+        {
+            // The converters read their valid pairs from static state, so it has to be set
+            // before Deserialize runs. The state is shared by every use of these
+            // converters.
+            Dto.Xoev.RoleNameConverter.SetValidKeyValuePairs(PartyRoleNameList.Entries);
+            Dto.Xoev.ServiceDesignationConverter.SetValidKeyValuePairs(PartyServiceDesignationList.Entries);
+            Dto.Xoev.LawOfficeTypeConverter.SetValidKeyValuePairs(PartyLawOfficeFormList.Entries);
+            Dto.Xoev.LegalFormConverter.SetValidKeyValuePairs(PartyLegalFormList.Entries);
+            Dto.Xoev.GenderConverter.SetValidKeyValuePairs(PartyGenderList.Entries);
+
+            return new System.Text.Json.JsonSerializerOptions
+            {
+                Converters =
+                {
+                    new Dto.Xoev.RoleNameConverter(),
+                    new Dto.Xoev.ServiceDesignationConverter(),
+                    new Dto.Xoev.LawOfficeTypeConverter(),
+                    new Dto.Xoev.LegalFormConverter(),
+                    new Dto.Xoev.GenderConverter()
+                }
+            };
         }
 
         private void ProcessAttachmentHeaders(Outlook.MailItem thisMail, Dto.SavedEmailMetadata savedState, ILogger logger)
@@ -310,7 +319,7 @@ namespace VSTOAddInWinForms
                 int index = i + 1;
                 // The key is the prefix, a dash and a 1-based number, for example prefix-1 for the
                 // first entry.
-                string headerAttachmentEntryKey = $"{StaticEmailHeader.VELRATIA_ERV_ATTACHMENT_ADD_ID}-{index}";
+                string headerAttachmentEntryKey = $"{StaticEmailHeader.PROGOV_ERV_ATTACHMENT_ADD_ID}-{index}";
 
                 string headerValueAttachmentEntry = thisMail.GetDecodedEmailHeader(headerAttachmentEntryKey, logger);
 

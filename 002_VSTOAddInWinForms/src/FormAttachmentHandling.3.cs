@@ -12,18 +12,10 @@ using MimeKit;
 using Serilog;
 using Serilog.Events;
 
-using VSTOAddInWinForms.BusinessRules;
-using VSTOAddInWinForms.Caseprops;
-using VSTOAddInWinForms.Caseprops.Court;
-using VSTOAddInWinForms.Caseprops.Project;
 using VSTOAddInWinForms.Dto;
 using VSTOAddInWinForms.Dto.Attachments;
-using VSTOAddInWinForms.Dto.Plausibility;
 using VSTOAddInWinForms.Dto.Xoev.CodeLists;
-using VSTOAddInWinForms.Dto.Xrechnung;
 using VSTOAddInWinForms.Extensions;
-using VSTOAddInWinForms.Helpers;
-using VSTOAddInWinForms.Plausibility;
 using VSTOAddInWinForms.Validator;
 
 using Microsoft.Office.Interop.Outlook;
@@ -51,6 +43,50 @@ namespace VSTOAddInWinForms
             {
                 Mail.SetEncodedEmailHeader(header, headerValue, Logger);
             }
+        }
+
+        /// <summary>
+        /// Writes every header that LookupAttachedEmailHeaders reads, and those only the receiving
+        /// side reads, from the controls; then the timer closes the form.
+        /// </summary>
+        private void SetEmailHeaders()
+        {
+            CheckAndWriteHeader(StaticEmailHeader.XAZ_SENDER, textBoxSenderReferenceNumber.Text, Logger);
+            CheckAndWriteHeader(StaticEmailHeader.XAZ_RECIPIENT, textBoxRecipientReferenceNumber.Text, Logger);
+            CheckAndWriteHeader(StaticEmailHeader.PROGOV_ERV_RECIPIENT_COURT, checkBoxRecipientIsCourt.Checked ? comboBoxCourtName.SelectedValue as string ?? string.Empty : string.Empty, Logger);
+            CheckAndWriteHeader(StaticEmailHeader.PROGOV_ERV_SUBJECT_AREA, comboBoxSubjectArea.SelectedValue as string ?? string.Empty, Logger);
+            CheckAndWriteHeader(StaticEmailHeader.PROGOV_ERV_SENDING_PRIO, comboBoxSendingPriority.SelectedValue as string ?? string.Empty, Logger);
+
+            var attachments = BindingSourceAttachments.List.Cast<AttachmentEntry>().ToList();
+            var hasNetworkFolderAttachments = attachments.Any(a => a.AttachmentType == AttachmentTypeEnum.NetworkFolderAttachment);
+            CheckAndWriteHeader(StaticEmailHeader.PROGOV_ATTACHMENT_NETWORK_FOLDER, hasNetworkFolderAttachments ? textBoxNetworkFolderPath.Text : string.Empty, Logger);
+
+            for (var i = 0; i < attachments.Count; i++)
+            {
+                CheckAndWriteHeader($"{StaticEmailHeader.PROGOV_ERV_ATTACHMENT_ADD_ID}-{i + 1}", attachments[i].SerializeToHeader(), Logger);
+            }
+
+            // Entries left from an earlier save with more attachments are deleted.
+            for (var index = attachments.Count + 1; Mail.GetDecodedEmailHeader($"{StaticEmailHeader.PROGOV_ERV_ATTACHMENT_ADD_ID}-{index}", Logger).IsNotNullOrEmpty(); index++)
+            {
+                Mail.DeleteEmailHeader($"{StaticEmailHeader.PROGOV_ERV_ATTACHMENT_ADD_ID}-{index}", Logger);
+            }
+
+            var courtProceedingAttributes = new Dto.Xoev.CourtProceedingAttributes
+            {
+                LitigationIssue = new Dto.Xoev.LitigationIssue { Subject = textBoxLitigationIssue.Text },
+                Participants = checkBoxHasPartyToTheProceedings.Checked ? (List<Dto.Xoev.Participation>)bindingSourceParticipants.DataSource : null
+            };
+            var courtProceedingAttributesJson = System.Text.Json.JsonSerializer.Serialize(courtProceedingAttributes, CreateCourtProceedingAttributesSerializerOptions());
+            CheckAndWriteHeader(StaticEmailHeader.PROGOV_ERV_COURT_PROCEEDING_ATTRIBUTES, courtProceedingAttributesJson, Logger);
+
+            CheckAndWriteHeader(StaticEmailHeader.PROGOV_ERV_COURT_CODELIST_VERSION, CourtList.MetaData.Version, Logger);
+            CheckAndWriteHeader(StaticEmailHeader.PROGOV_ERV_CLASSIFICATION_CODELIST_VERSION, DocumentClassList.MetaData.Version, Logger);
+            CheckAndWriteHeader(StaticEmailHeader.PROGOV_ERV_DOCUMENT_CONFIDENTIALITY_CODELIST_VERSION, DocumentConfidentialityList.MetaData.Version, Logger);
+            CheckAndWriteHeader(StaticEmailHeader.PROGOV_ERV_SENDING_PRIO_LIST_VERSION, SendingPriorityList.MetaData.Version, Logger);
+            CheckAndWriteHeader(StaticEmailHeader.PROGOV_PRODUCT_TYPE, VSTOProductVersion, Logger);
+
+            Timer.Enabled = true;
         }
 
         /// <summary>
@@ -115,7 +151,7 @@ namespace VSTOAddInWinForms
                     // On the first attachment that lacks a document class or an Original/Signature
                     // component, the binding source moves to that entry so the detail controls
                     // show it. The break means only that first entry is selected.
-                    if (entry is not null && (entry.DocumentClass.IsNullOrEmpty() || entry.Component == EmailComponent.Unspecified))
+                    if (entry is not null && (entry.DocumentClass.IsNullOrEmpty() || entry.Component == EmailComponent.NotSet))
                     {
                         attachmentPageError = true;
                         BindingSourceAttachments.Position = i;
@@ -505,7 +541,7 @@ namespace VSTOAddInWinForms
                         // The selection is reverted. Original is re-checked only if the entry
                         // already had a component set, otherwise both radios stay unchecked.
                         rb.Checked = false;
-                        radioElementOriginal.Checked = current.Component != EmailComponent.Unspecified;
+                        radioElementOriginal.Checked = current.Component != EmailComponent.NotSet;
                     }
                     else
                     {
@@ -737,7 +773,7 @@ namespace VSTOAddInWinForms
                         // folder is chosen.
                         foreach (AttachmentEntry removeAttachment in unknownTypedAttachments)
                         {
-                            _ = BindingSourceAttachments.Remove(removeAttachment);
+                            BindingSourceAttachments.Remove(removeAttachment);
                         }
                     }
 
@@ -755,7 +791,7 @@ namespace VSTOAddInWinForms
                             "Remove non-matching folder name entry. Filename {fileName}, Id {attachmentId}.",
                             fileName,
                             attachmentId);
-                        _ = BindingSourceAttachments.Remove(entryToRemove);
+                        BindingSourceAttachments.Remove(entryToRemove);
                     });
 
                     // The folder contents are reconciled in three steps: entries still on disk are

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SharedTypes;
 using VSTOAddInWinForms.Properties;
 
 namespace VSTOAddInWinForms
@@ -1560,7 +1559,7 @@ namespace VSTOAddInWinForms
             this.pictureBoxproTECTrLogo.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
             | AnchorStyles.Right)));
             this.pictureBoxproTECTrLogo.BackgroundImageLayout = ImageLayout.Center;
-            this.pictureBoxproTECTrLogo.Image = Resources.logos_protectr_final;
+            this.pictureBoxproTECTrLogo.Image = Resources.logos_galvevia_final;
             this.pictureBoxproTECTrLogo.Location = new Point(132, 29);
             this.pictureBoxproTECTrLogo.Name = "pictureBoxproTECTrLogo";
             this.pictureBoxproTECTrLogo.Size = new Size(169, 90);

@@ -18,6 +18,8 @@ using VSTOAddInWinForms.Helper;
 using VSTOAddInWinForms.Helper.JsonConverters;
 using VSTOAddInWinForms.Interfaces;
 
+using CodeLists = VSTOAddInWinForms.Dto.Xoev.CodeLists;
+
 namespace VSTOAddInWinForms
 {
     /// <summary>
@@ -25,6 +27,65 @@ namespace VSTOAddInWinForms
     /// </summary>
     public partial class FormAttachmentHandling : Form
     {
+        public FormAttachmentHandling(MailItem mail, IAppConfig appConfig, ILogger logger, string addInVersion, string outlookVersion,
+            JSONCodelistEntity courtList, JSONCodelistEntity subjectAreaList, JSONCodelistEntity documentClassList,
+            JSONCodelistEntity documentConfidentialityList, JSONCodelistEntity sendingPriorityList, JSONCodelistEntity partyRoleNameList,
+            JSONCodelistEntity partyServiceDesignationList, JSONCodelistEntity partyGenderList, JSONCodelistEntity partyLawOfficeFormList,
+            JSONCodelistEntity partyLegalFormList)
+        {
+            // Everything the event handlers read is assigned before InitializeComponent, whose
+            // property assignments already raise some of those events.
+            Mail = mail;
+            AppConfig = appConfig;
+            Logger = logger;
+            VSTOProductVersion = addInVersion;
+            VSTOOutlookVersion = outlookVersion;
+            CourtList = courtList;
+            SubjectAreaList = subjectAreaList;
+            DocumentClassList = documentClassList;
+            DocumentConfidentialityList = documentConfidentialityList;
+            SendingPriorityList = sendingPriorityList;
+            PartyRoleNameList = partyRoleNameList;
+            PartyServiceDesignationList = partyServiceDesignationList;
+            PartyGenderList = partyGenderList;
+            PartyLawOfficeFormList = partyLawOfficeFormList;
+            PartyLegalFormList = partyLegalFormList;
+            timerLock = new object();
+
+            CourtSelectionTable = new DataTable(CourtTableName);
+            CourtSelectionTable.Columns.Add(KeyColumnName, typeof(string));
+            CourtSelectionTable.Columns.Add(ValueColumnName, typeof(string));
+            CourtSelectionTable.Columns.Add(FavouriteColumnName, typeof(bool));
+            foreach (var court in CourtList.Entries)
+            {
+                CourtSelectionTable.Rows.Add(court.Key, court.Value, AppConfig.FavouriteCourtList.Contains(court.Key));
+            }
+
+            InitializeComponent();
+
+            Mail.PropertyChange += Mail_PropertyChange;
+        }
+
+        private void FormAttachmentHandling_Load(object sender, EventArgs e)
+        {
+            BindToEmailDetails();
+            BindToAttachmentDetails();
+            BindToPartyDetails();
+
+            // The state saved in the mail's headers fills the form again.
+            var savedState = LookupAttachedEmailHeaders(Mail);
+            SetCommonFormData(savedState);
+            SetPartyFormData(savedState);
+            SetAttachmentFormData(savedState, Mail, Logger);
+
+            labelAddInVersion.Text = VSTOProductVersion;
+            labelOutlookVersion.Text = VSTOOutlookVersion;
+
+            SetAttachmentPropertyErrorLabels();
+            CheckEmailRestrictions(Mail);
+            ToogleDisplayState(CurrentStateOfAttachment);
+        }
+
         #region timer
         private Timer _timer;
         private object timerLock;
@@ -61,6 +122,8 @@ namespace VSTOAddInWinForms
             // takes longer than the 100 ms interval.
             _timer.Enabled = false;
 
+            // Saving disabled the form, and Mono's Windows Forms ignores Close on a disabled form.
+            this.Enabled = true;
             this.Close();
         }
         #endregion
@@ -70,7 +133,6 @@ namespace VSTOAddInWinForms
         #endregion
 
         #region controls
-        private IContainer components;
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage tabPageMailData;
         private System.Windows.Forms.Label labelCommonHeader;

@@ -11,5 +11,12 @@ namespace VSTOAddInWinForms.Dto
         public string Email { get; set; }
         public string Name { get; set; }
         public OlMailRecipientType? RecipientType { get; set; }
+
+        /// <summary>
+        /// Named like the recipient lists of a mail, whose changes Outlook reports by these names.
+        /// </summary>
+        public bool To => RecipientType == OlMailRecipientType.olTo;
+        public bool CC => RecipientType == OlMailRecipientType.olCC;
+        public bool BCC => RecipientType == OlMailRecipientType.olBCC;
     }
 }

@@ -168,8 +168,7 @@ namespace VSTOAddInWinForms.Extensions
         {
             var attachments = bindingSource.Cast<AttachmentEntry>();
             AttachmentKindEnum attachmentKind = GetAttachmentKind(attachments);
-            // NoAttachment is also returned for mixed kinds, and in both cases every check reports
-            // false or zero.
+            // Without attachments every check reports false or zero.
             if (attachmentKind == AttachmentKindEnum.NoAttachment)
             {
                 return new(
@@ -195,7 +194,7 @@ namespace VSTOAddInWinForms.Extensions
             return new(
                 true,
                 attachmentKind.HasFlag(AttachmentKindEnum.EmailAttachmentsAttached),
-                (attachmentKind & AttachmentKindEnum.Miscellaneous) > 0,
+                attachmentKind == AttachmentKindEnum.MixedAttachments,
                 attachmentKind.HasFlag(AttachmentKindEnum.NetworkFolderAttachmentsAttached),
                 exceedsMaxTotalFileSize,
                 exceedsMaxNumberOfFiles,
@@ -231,7 +230,7 @@ namespace VSTOAddInWinForms.Extensions
         }
 
         /// <summary>
-        /// Unknown entries are ignored. Two or more known kinds together give NoAttachment, and
+        /// Unknown entries are ignored. Two known kinds together give MixedAttachments, and
         /// only-unknown entries give NetworkFolderAttachmentsAttached.
         /// </summary>
         private static AttachmentKindEnum GetAttachmentKind(IEnumerable<AttachmentEntry> attachments)
@@ -244,7 +243,7 @@ namespace VSTOAddInWinForms.Extensions
             var distinctTypes = attachments.Select(ae => ae.AttachmentType).Distinct().Except([UnknownAttachment]);
             if (distinctTypes.Count() > 1)
             {
-                return AttachmentKindEnum.NoAttachment;
+                return AttachmentKindEnum.MixedAttachments;
             }
             if (distinctTypes.Count() == 1 && distinctTypes.First() == EmailAttachment)
             {

@@ -1,3 +1,5 @@
+// Stand-in for Outlook's Recipient interface (Microsoft.Office.Interop.Outlook), implemented by
+// OutlookRecipient in Recipients.cs.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -5,12 +7,11 @@ namespace Microsoft.Office.Interop.Outlook
 {
 
     /// <summary>
-    /// COM interface imported by GUID; TypeIdentifier lets embedded interop types from different
-    /// assemblies be treated as one type.
+    /// COM interface imported by GUID. In this stand-in a managed class (OutlookRecipient)
+    /// implements it.
     /// </summary>
     [ComImport]
     [Guid("00063045-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface Recipient
     {
         /// <summary>

@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+using OutlookAddIn.Configuration;
+
+using Xunit;
+
+namespace OutlookAddIn.Tests
+{
+    public class AddInTests
+    {
+        [Fact]
+        public void StartLoadsCodeListsConfigurationAndDailyLogFile()
+        {
+            using var host = new AddInHost();
+
+            var codeLists = new[]
+            {
+                host.AddIn.CourtList, host.AddIn.SubjectAreaList, host.AddIn.DocumentClassList, host.AddIn.DocumentConfidentialityList,
+                host.AddIn.SendingPriorityList, host.AddIn.PartyRoleNameList, host.AddIn.PartyServiceDesignationList,
+                host.AddIn.PartyGenderList, host.AddIn.PartyLawOfficeFormList, host.AddIn.PartyLegalFormList
+            };
+            Assert.All(codeLists, codeList => Assert.NotEmpty(codeList.Entries));
+            Assert.Equal(12, host.AddIn.CourtList.Entries.Count);
+            Assert.Equal("VS - NUR FÜR DEN DIENSTGEBRAUCH", host.AddIn.DocumentConfidentialityList.Entries["001"]);
+            Assert.Equal(1000, ThisAddIn.AppConfig.MaxNumberOfFiles);
+            Assert.NotNull(ThisAddIn.AppConfig.Logger);
+            Assert.True(File.Exists(Path.Combine(ThisAddIn.AppConfig.LogFileDirectory, $"ERV-Outlook-AddIn-{DateTime.Now:yyyyMMdd}.log")));
+        }
+
+        [Fact]
+        public void MailToOneCourtGetsTheFormWithCourtTicked()
+        {
+            using var host = new AddInHost();
+
+            var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
+
+            Assert.NotNull(form);
+            Assert.True(AddInHost.Find<CheckBox>(form, "checkBoxRecipientIsCourt").Checked);
+        }
+
+        [Fact]
+        public void MailWithoutRecipientGetsMessageAndNoForm()
+        {
+            using var host = new AddInHost();
+            string message = null;
+            using var timer = AddInHost.CloseNextMessageBox(text => message = text);
+
+            var form = host.Display(host.CreateMail());
+
+            Assert.Null(form);
+            Assert.Contains("Bitte erst aus dem Adressbuch einen Empfänger auswählen.", message);
+        }
+
+        [Fact]
+        public void FavouriteCourtAddedInTheFormIsKeptInTheSettings()
+        {
+            using var host = new AddInHost();
+            var form = host.Display(host.CreateMail("Landgericht Köln <poststelle@lg-koeln.example.org>"));
+            var courts = AddInHost.Find<ComboBox>(form, "comboBoxCourtName");
+            AddInHost.Find<RadioButton>(form, "radioButtonListAllCourts").Checked = true;
+            courts.SelectedValue = "K4201";
+
+            AddInHost.Find<Button>(form, "buttonCourtListAction").PerformClick();
+
+            Assert.Contains("K4201", new AppConfig(new Properties.Settings(), null).FavouriteCourtList);
+            Assert.True(AddInHost.Find<RadioButton>(form, "radioButtonListFavouriteCourts").Checked);
+            ThisAddIn.AppConfig.RemoveFavouriteCourt("K4201");
+        }
+    }
+}

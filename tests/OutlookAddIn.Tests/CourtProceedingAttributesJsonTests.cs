@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Text.Json;
+
+using VSTOAddInWinForms.Dto.Xoev;
+using VSTOAddInWinForms.Dto.Xoev.CodeLists;
+
+using Xunit;
+
+namespace OutlookAddIn.Tests
+{
+    public class CourtProceedingAttributesJsonTests
+    {
+        public static JsonSerializerOptions CreateOptions()
+        {
+            RoleNameConverter.SetValidKeyValuePairs(new Dictionary<string, string> { ["001"] = "Kläger" });
+            ServiceDesignationConverter.SetValidKeyValuePairs(new Dictionary<string, string> { ["001"] = "Rechtsanwalt" });
+            LawOfficeTypeConverter.SetValidKeyValuePairs(new Dictionary<string, string> { ["002"] = "Sozietät" });
+            LegalFormConverter.SetValidKeyValuePairs(new Dictionary<string, string> { ["001"] = "GmbH" });
+            GenderConverter.SetValidKeyValuePairs(new Dictionary<string, string> { ["2"] = "weiblich" });
+            return new JsonSerializerOptions
+            {
+                Converters = { new RoleNameConverter(), new ServiceDesignationConverter(), new LawOfficeTypeConverter(), new LegalFormConverter(), new GenderConverter() }
+            };
+        }
+
+        [Fact]
+        public void ParticipantWithServiceDesignationIsWrittenAndReadBack()
+        {
+            var options = CreateOptions();
+            var attributes = new CourtProceedingAttributes
+            {
+                LitigationIssue = new LitigationIssue { Subject = "Kaufpreisforderung" },
+                Participants = new List<Participation>
+                {
+                    new Participation
+                    {
+                        Role = new Role
+                        {
+                            RoleName = new RoleName { Key = "001", Value = "Kläger" },
+                            RoleDesignationSelection = new RoleDesignationSelection { ServiceDesignation = new ServiceDesignation { Key = "001", Value = "Rechtsanwalt" } }
+                        },
+                        Participant = new LawOfficeParticipant
+                        {
+                            Details = new LawOfficeParticipantDetails
+                            {
+                                Name = "Kanzlei Muster",
+                                LawOfficeType = new LawOfficeType { Key = "002", Value = "Sozietät" },
+                                LegalForm = new LegalForm { Key = "001", Value = "GmbH" },
+                                Address = new Address { Street = "Hauptstraße", HouseNumber = "5", PostalCode = "10115", City = "Berlin" }
+                            }
+                        }
+                    }
+                }
+            };
+
+            var json = JsonSerializer.Serialize(attributes, options);
+            var read = JsonSerializer.Deserialize<CourtProceedingAttributes>(json, options);
+
+            Assert.Contains("\"type\":\"kanzlei\",\"kanzlei\":{", json);
+            Assert.Contains("\"auswahl_bezeichnung\":{\"dienstbezeichnung\":\"001\"}", json);
+            var participation = Assert.Single(read.Participants);
+            Assert.Equal("Kaufpreisforderung", read.LitigationIssue.Subject);
+            Assert.Equal("Rechtsanwalt", participation.Role.RoleDesignationSelection.ServiceDesignation.Value);
+            Assert.Equal("Kläger", participation.Role.RoleName.Value);
+            var details = Assert.IsType<LawOfficeParticipantDetails>(participation.Participant.Details);
+            Assert.Equal("Sozietät", details.LawOfficeType.Value);
+            Assert.Equal("Hauptstraße 5, 10115 Berlin", details.Address.ToString());
+        }
+    }
+}
