@@ -163,6 +163,12 @@ namespace VSTOAddInWinForms
             };
             comboBoxDocumentConfidentiality.DataBindings.Add(bindingCodeConfidentiality);
 
+            // Mono's binding hands an empty selection on as DBNull, which the string properties
+            // cannot take; it is written as null.
+            ConvertEventHandler emptySelectionToNull = (s, e) => e.Value = e.Value is DBNull ? null : e.Value;
+            bindingCodeDocumentClass.Parse += emptySelectionToNull;
+            bindingCodeConfidentiality.Parse += emptySelectionToNull;
+
             Binding bindingRecordInspection = new("Checked", BindingSourceAttachments, "RecordAccess")
             {
                 DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged,

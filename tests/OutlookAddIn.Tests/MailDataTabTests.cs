@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+
+using Xunit;
+
+namespace OutlookAddIn.Tests
+{
+    public class MailDataTabTests
+    {
+        [Fact]
+        public void CourtQuickSearchFiltersTheCourtList()
+        {
+            using var host = new AddInHost();
+            var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
+            var courts = AddInHost.Find<ComboBox>(form, "comboBoxCourtName");
+            var filter = AddInHost.Find<TextBox>(form, "textBoxCourtFilterExpression");
+
+            filter.Text = "Köln";
+            Assert.Equal(3, courts.Items.Count);
+            Assert.Equal("K4101", courts.SelectedValue);
+
+            filter.Text = "Potsdam";
+            Assert.Equal(0, courts.Items.Count);
+        }
+
+        [Fact]
+        public void EmptyRequiredFieldIsReportedOnTheMailDataTab()
+        {
+            using var host = new AddInHost();
+            var mail = host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>");
+            var form = host.Display(mail);
+            var tabs = AddInHost.Find<TabControl>(form, "tabControl");
+            tabs.SelectedIndex = 3;
+
+            AddInHost.Find<Button>(form, "buttonCheckAndSend").PerformClick();
+
+            Assert.Equal("tabPageMailData", tabs.SelectedTab.Name);
+            var senderError = AddInHost.Find<Label>(form, "labelErrorSenderReferenceNumber");
+            Assert.True(senderError.Visible);
+            Assert.Equal("Eingabe erforderlich", senderError.Text);
+            Assert.True(form.Visible);
+        }
+    }
+}
