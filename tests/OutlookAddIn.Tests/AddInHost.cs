@@ -100,6 +100,29 @@ namespace OutlookAddIn.Tests
             return timer;
         }
 
+        /// <summary>
+        /// Answers the next folder dialog with the folder given, as the user would.
+        /// </summary>
+        public static System.Windows.Forms.Timer ChooseFolderInNextDialog(string path)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                var dialogForm = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialogForm != null)
+                {
+                    timer.Stop();
+                    // Mono's dialog window knows the dialog it belongs to.
+                    var dialog = (FolderBrowserDialog)typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic)
+                        .GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogForm);
+                    dialog.SelectedPath = path;
+                    dialogForm.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         public void Dispose()
         {
             foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())

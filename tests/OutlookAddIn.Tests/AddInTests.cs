@@ -69,5 +69,29 @@ namespace OutlookAddIn.Tests
             Assert.True(AddInHost.Find<RadioButton>(form, "radioButtonListFavouriteCourts").Checked);
             ThisAddIn.AppConfig.RemoveFavouriteCourt("K4201");
         }
+
+        [Fact]
+        public void ProductInfoTabShowsAddInAndOutlookVersions()
+        {
+            using var host = new AddInHost();
+
+            var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
+
+            Assert.Equal(host.AddIn.AssemblyFileVersion, AddInHost.Find<Label>(form, "labelAddInVersion").Text);
+            Assert.Equal("1.0.0.0", host.AddIn.AssemblyFileVersion);
+            Assert.Equal(host.Application.Version, AddInHost.Find<Label>(form, "labelOutlookVersion").Text);
+        }
+
+        [Fact]
+        public void OutlookQuittingRunsTheShutdown()
+        {
+            var host = new AddInHost();
+            var shutdown = false;
+            host.AddIn.Shutdown += (sender, e) => shutdown = true;
+
+            host.Dispose();
+
+            Assert.True(shutdown);
+        }
     }
 }

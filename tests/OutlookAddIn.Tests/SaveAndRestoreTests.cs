@@ -60,5 +60,25 @@ namespace OutlookAddIn.Tests
             Assert.Equal("Erika Mustermann (Natürliche Person) als Kläger", participation.ToString());
             Assert.Equal("weiblich", ((NaturalPersonParticipantDetails)participation.Participant.Details).Gender.Value);
         }
+
+        [Fact]
+        public void SaveWithAnUnclassifiedAttachmentShowsTheAttachmentsTabAndWritesNothing()
+        {
+            using var host = new AddInHost();
+            var mail = host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>");
+            mail.Attachments.Add(AddInHost.CreateFile("Klageschrift.pdf"));
+            var form = host.Display(mail);
+            AddInHost.Find<ComboBox>(form, "comboBoxCourtName").SelectedValue = "K4101";
+            AddInHost.Find<TextBox>(form, "textBoxSenderReferenceNumber").Text = "12 O 345/26";
+            AddInHost.Find<TextBox>(form, "textBoxRecipientReferenceNumber").Text = "AZ-2026-1";
+            AddInHost.Find<ComboBox>(form, "comboBoxSubjectArea").SelectedValue = "ZIV";
+
+            AddInHost.Find<Button>(form, "buttonCheckAndSend").PerformClick();
+            AddInHost.Pump(300);
+
+            Assert.Equal("tabPageAttachmentDetails", AddInHost.Find<TabControl>(form, "tabControl").SelectedTab.Name);
+            Assert.True(form.Visible);
+            Assert.Throws<System.Runtime.InteropServices.COMException>(() => mail.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/string/{00020386-0000-0000-C000-000000000046}/xaz_sender"));
+        }
     }
 }

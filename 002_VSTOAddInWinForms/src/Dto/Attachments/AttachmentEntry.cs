@@ -194,8 +194,9 @@ namespace VSTOAddInWinForms.Dto.Attachments
         {
             int index = 0;
             // Lists only the files directly in the folder, sorted by name and numbered from 1.
-            // ToList enumerates once, so the captured counter increments in sorted order.
-            var newFileList = new DirectoryInfo(selectedPath).EnumerateFiles().OrderBy(f => f.Name).Select(f => new AttachmentEntry(f.Name, f.Name, f.Length, ++index, PathHelper.GetFilePath(f), AttachmentTypeEnum.NetworkFolderAttachment) { }).ToList();
+            // ToList enumerates once, so the captured counter increments in sorted order. The id is
+            // "folder/file", the form that restored entries have.
+            var newFileList = new DirectoryInfo(selectedPath).EnumerateFiles().OrderBy(f => f.Name).Select(f => new AttachmentEntry(f.Name, f.Name, f.Length, ++index, PathHelper.CombinePaths(f.Directory.Name, f.Name), AttachmentTypeEnum.NetworkFolderAttachment) { }).ToList();
             string newFileContent = string.Join(", ", newFileList.Select(f => $"[FileName: {f.FileName}, AttachmentId: {f.AttachmentId}]"));
             logger.Debug("New network attachment entries: {newFileContent}", newFileContent);
 
