@@ -1,7 +1,10 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 using OutlookAddIn.Configuration;
+
+using Serilog.Core;
 
 using VSTOAddInWinForms.Dto.Attachments;
 using VSTOAddInWinForms.Extensions;
@@ -31,6 +34,43 @@ namespace OutlookAddIn.Tests
             Assert.True(state.MixedAttachments);
             Assert.True(state.HasEmailAttachments);
             Assert.True(state.HasNetworkFolderAttachments);
+        }
+
+        private static CurrentAttachmentState StateOf(params (string name, int size)[] files)
+        {
+            var mail = NewMail();
+            foreach (var (name, size) in files)
+            {
+                mail.Attachments.Add(AddInHost.CreateFile(name, size));
+            }
+            var entries = new BindingSource { DataSource = mail.Attachments.Cast<Outlook.Attachment>().Select(a => a.ToAttachmentEntry(Logger.None)).ToList() };
+            var config = new AppConfig(new Properties.Settings { MaxNumberOfFiles = 2, MaxTotalFileSizeLimit = 2 }, null);
+            return mail.GetAttachmentState(config, entries);
+        }
+
+        [Fact]
+        public void LimitsInvalidNamesAndDuplicatesAreReported()
+        {
+            var state = StateOf(("Klage.pdf", 1024), ("Klage.pdf", 1024), ("Anlage K1.pdf", 1024));
+
+            Assert.True(state.FileCountLimitExceeded);
+            Assert.Equal(3u, state.TotalFilenumber);
+            Assert.True(state.SizeLimitExceeded);
+            Assert.Equal(3072m, state.TotalFileSize);
+            Assert.True(state.FileNameError);
+            Assert.Equal(1u, state.FileNameErrorCount);
+            Assert.True(state.HasDuplicateAttachments);
+        }
+
+        [Fact]
+        public void AttachmentsAtTheLimitsPass()
+        {
+            var state = StateOf(("Klage.pdf", 1024), ("Anlage_K1.pdf", 1024));
+
+            Assert.False(state.FileCountLimitExceeded);
+            Assert.False(state.SizeLimitExceeded);
+            Assert.False(state.FileNameError);
+            Assert.False(state.HasDuplicateAttachments);
         }
     }
 }

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Text.Json;
 
+using VSTOAddInWinForms.Dto;
 using VSTOAddInWinForms.Dto.Xoev;
 using VSTOAddInWinForms.Dto.Xoev.CodeLists;
 
@@ -65,6 +67,39 @@ namespace OutlookAddIn.Tests
             var details = Assert.IsType<LawOfficeParticipantDetails>(participation.Participant.Details);
             Assert.Equal("Sozietät", details.LawOfficeType.Value);
             Assert.Equal("Hauptstraße 5, 10115 Berlin", details.Address.ToString());
+        }
+
+        [Theory]
+        [InlineData("{\"dienstbezeichnung\":\"001\",\"sonstigeBezeichnung\":\"Syndikus\"}", typeof(RoleDesignationSelection))]
+        [InlineData("{\"kanzlei\":{\"bezeichnung\":\"Kanzlei Muster\"}}", typeof(Participant))]
+        [InlineData("{\"type\":\"behoerde\",\"behoerde\":{}}", typeof(Participant))]
+        [InlineData("{\"type\":\"kanzlei\"}", typeof(Participant))]
+        [InlineData("{\"rollenbezeichnung\":\"099\"}", typeof(Role))]
+        public void InvalidParticipationJsonIsRefused(string json, Type type)
+        {
+            Assert.ThrowsAny<JsonException>(() => JsonSerializer.Deserialize(json, type, CreateOptions()));
+        }
+
+        [Fact]
+        public void BothDesignationsAreNotWritten()
+        {
+            var selection = new RoleDesignationSelection { ServiceDesignation = new ServiceDesignation { Key = "001" }, OtherRoleDesignation = "Syndikus" };
+
+            Assert.Throws<InvalidOperationException>(() => JsonSerializer.Serialize(selection, CreateOptions()));
+        }
+
+        [Fact]
+        public void CodeListRowsAndValidityDateAreRead()
+        {
+            var json = "{\"metadaten\":{\"kennung\":\"urn:test\",\"version\":\"1.0\",\"gueltigAb\":\"86400000\"},"
+                + "\"daten\":[[\"001\",\"Kläger\",\"zusätzliche Spalte\"],[\"002\",\"Beklagter\"]]}";
+
+            var codeList = JsonSerializer.Deserialize<JSONCodelistEntity>(json);
+
+            Assert.Equal(new Dictionary<string, string> { ["001"] = "Kläger", ["002"] = "Beklagter" }, codeList.Entries);
+            Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc), codeList.MetaData.ValidFrom.ToUniversalTime());
+            Assert.Equal(DateTimeOffset.FromUnixTimeMilliseconds(1704067200000).LocalDateTime,
+                JsonSerializer.Deserialize<JSONCodelistMetaData>("{\"gueltigAb\":1704067200000}").ValidFrom);
         }
     }
 }

@@ -39,5 +39,34 @@ namespace OutlookAddIn.Tests
             Assert.Equal("Eingabe erforderlich", senderError.Text);
             Assert.True(form.Visible);
         }
+
+        [Fact]
+        public void QuickSearchMatchesWildcardsAndQuotesLiterallyAndFavouritesOnlyListsFavourites()
+        {
+            using var host = new AddInHost();
+            ThisAddIn.AppConfig.AddFavouriteCourt("H2201");
+            try
+            {
+                var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
+                var courts = AddInHost.Find<ComboBox>(form, "comboBoxCourtName");
+                var filter = AddInHost.Find<TextBox>(form, "textBoxCourtFilterExpression");
+
+                filter.Text = "Amts%Köln";
+                Assert.Equal(0, courts.Items.Count);
+                filter.Text = "O'Brien [*]";
+                Assert.Equal(0, courts.Items.Count);
+
+                filter.Text = string.Empty;
+                AddInHost.Find<RadioButton>(form, "radioButtonListFavouriteCourts").Checked = true;
+                Assert.Equal(1, courts.Items.Count);
+                Assert.Equal("H2201", courts.SelectedValue);
+                filter.Text = "Köln";
+                Assert.Equal(0, courts.Items.Count);
+            }
+            finally
+            {
+                ThisAddIn.AppConfig.RemoveFavouriteCourt("H2201");
+            }
+        }
     }
 }
