@@ -78,8 +78,8 @@ namespace VSTOAddInWinForms
             SetPartyFormData(savedState);
             SetAttachmentFormData(savedState, Mail, Logger);
 
-            labelAddInVersion.Text = VSTOProductVersion;
-            labelOutlookVersion.Text = VSTOOutlookVersion;
+            labelAddInVersionInfo.Text = VSTOProductVersion;
+            labelOutlookVersionInfo.Text = VSTOOutlookVersion;
 
             SetAttachmentPropertyErrorLabels();
             CheckEmailRestrictions(Mail);

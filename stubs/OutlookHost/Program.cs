@@ -183,7 +183,7 @@ namespace OutlookHost
                     continue;
                 }
 
-                var header = new Header(field, string.Empty);
+                var header = new Header(original.Headers.FirstOrDefault(h => h.Field.ToLowerInvariant() == field)?.Field ?? field, string.Empty);
                 header.SetRawValue(Encoding.UTF8.GetBytes(" " + value + "\r\n"));
                 message.Headers.Add(header);
             }

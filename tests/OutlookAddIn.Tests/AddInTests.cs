@@ -77,9 +77,9 @@ namespace OutlookAddIn.Tests
 
             var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
 
-            Assert.Equal(host.AddIn.AssemblyFileVersion, AddInHost.Find<Label>(form, "labelAddInVersion").Text);
+            Assert.Equal(host.AddIn.AssemblyFileVersion, AddInHost.Find<Label>(form, "labelAddInVersionInfo").Text);
             Assert.Equal("1.0.0.0", host.AddIn.AssemblyFileVersion);
-            Assert.Equal(host.Application.Version, AddInHost.Find<Label>(form, "labelOutlookVersion").Text);
+            Assert.Equal(host.Application.Version, AddInHost.Find<Label>(form, "labelOutlookVersionInfo").Text);
         }
 
         [Fact]
