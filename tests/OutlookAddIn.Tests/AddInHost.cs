@@ -24,6 +24,8 @@ namespace OutlookAddIn.Tests
     /// </summary>
     public sealed class AddInHost : IDisposable
     {
+        public const string CourtAddress = "Amtsgericht Köln <poststelle@ag-koeln.example.org>";
+
         public AddInHost()
         {
             Application = new Outlook.Application();

@@ -35,7 +35,7 @@ namespace OutlookAddIn.Tests
         {
             using var host = new AddInHost();
 
-            var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
+            var form = host.Display(host.CreateMail(AddInHost.CourtAddress));
 
             Assert.NotNull(form);
             Assert.True(AddInHost.Find<CheckBox>(form, "checkBoxRecipientIsCourt").Checked);
@@ -75,7 +75,7 @@ namespace OutlookAddIn.Tests
         {
             using var host = new AddInHost();
 
-            var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
+            var form = host.Display(host.CreateMail(AddInHost.CourtAddress));
 
             Assert.Equal(host.AddIn.AssemblyFileVersion, AddInHost.Find<Label>(form, "labelAddInVersionInfo").Text);
             Assert.Equal("1.0.0.0", host.AddIn.AssemblyFileVersion);

@@ -14,7 +14,7 @@ namespace OutlookAddIn.Tests
         public void EachAttachmentIsClassifiedAndInvalidNamesAreShownWithTheirReasons()
         {
             using var host = new AddInHost();
-            var mail = host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>");
+            var mail = host.CreateMail(AddInHost.CourtAddress);
             mail.Attachments.Add(AddInHost.CreateFile("Klage.pdf"));
             mail.Attachments.Add(AddInHost.CreateFile("Anlage K1.pdf"));
             mail.Attachments.Add(AddInHost.CreateFile("leer.pdf", 0));
@@ -40,7 +40,7 @@ namespace OutlookAddIn.Tests
         public void NonSignatureFileCannotBeMarkedAsSignature()
         {
             using var host = new AddInHost();
-            var mail = host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>");
+            var mail = host.CreateMail(AddInHost.CourtAddress);
             mail.Attachments.Add(AddInHost.CreateFile("Klage.pdf"));
             var form = host.Display(mail);
             AddInHost.Find<TabControl>(form, "tabControl").SelectedIndex = 2;
@@ -58,7 +58,7 @@ namespace OutlookAddIn.Tests
         public void AttachmentsAddedAndRemovedInTheComposeWindowFollowInTheList()
         {
             using var host = new AddInHost();
-            var mail = host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>");
+            var mail = host.CreateMail(AddInHost.CourtAddress);
             mail.Attachments.Add(AddInHost.CreateFile("Klage.pdf"));
             var form = host.Display(mail);
             var list = AddInHost.Find<ListBox>(form, "listBoxAttachments");

@@ -23,7 +23,7 @@ namespace OutlookAddIn.Tests
         public void PartyFieldsUseTheirDinDataTypes()
         {
             using var host = new AddInHost();
-            var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
+            var form = host.Display(host.CreateMail(AddInHost.CourtAddress));
             AddInHost.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
             AddInHost.Find<CheckBox>(form, "checkBoxHasPartyToTheProceedings").Checked = true;
             var add = AddInHost.Find<Button>(form, "buttonAddParty");

@@ -10,7 +10,7 @@ namespace OutlookAddIn.Tests
         public void CourtQuickSearchFiltersTheCourtList()
         {
             using var host = new AddInHost();
-            var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
+            var form = host.Display(host.CreateMail(AddInHost.CourtAddress));
             var courts = AddInHost.Find<ComboBox>(form, "comboBoxCourtName");
             var filter = AddInHost.Find<TextBox>(form, "textBoxCourtFilterExpression");
 
@@ -26,7 +26,7 @@ namespace OutlookAddIn.Tests
         public void EmptyRequiredFieldIsReportedOnTheMailDataTab()
         {
             using var host = new AddInHost();
-            var mail = host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>");
+            var mail = host.CreateMail(AddInHost.CourtAddress);
             var form = host.Display(mail);
             var tabs = AddInHost.Find<TabControl>(form, "tabControl");
             tabs.SelectedIndex = 3;
@@ -47,7 +47,7 @@ namespace OutlookAddIn.Tests
             ThisAddIn.AppConfig.AddFavouriteCourt("H2201");
             try
             {
-                var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
+                var form = host.Display(host.CreateMail(AddInHost.CourtAddress));
                 var courts = AddInHost.Find<ComboBox>(form, "comboBoxCourtName");
                 var filter = AddInHost.Find<TextBox>(form, "textBoxCourtFilterExpression");
 

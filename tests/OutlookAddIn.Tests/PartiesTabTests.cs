@@ -13,7 +13,7 @@ namespace OutlookAddIn.Tests
         public void PartiesAreAddedUpdatedAndRemovedUpToFive()
         {
             using var host = new AddInHost();
-            var form = host.Display(host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>"));
+            var form = host.Display(host.CreateMail(AddInHost.CourtAddress));
             AddInHost.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
             AddInHost.Find<CheckBox>(form, "checkBoxHasPartyToTheProceedings").Checked = true;
             var parties = AddInHost.Find<ListBox>(form, "listBoxPartyToTheProceedings");

@@ -12,7 +12,7 @@ namespace OutlookAddIn.Tests
         public void RecipientAddedInTheComposeWindowIsCheckedAfterADelay()
         {
             using var host = new AddInHost();
-            var mail = host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>");
+            var mail = host.CreateMail(AddInHost.CourtAddress);
             var form = host.Display(mail);
             var errors = AddInHost.Find<Label>(form, "labelErrorFilecountOrSize");
 

@@ -5,22 +5,32 @@ using VSTOAddInWinForms.Dto.Xoev;
 
 using Xunit;
 
+using Outlook = Microsoft.Office.Interop.Outlook;
+
 namespace OutlookAddIn.Tests
 {
     public class SaveAndRestoreTests
     {
-        [Fact]
-        public void SavedFormDataIsRestoredInANewComposeWindow()
+        /// <summary>
+        /// A mail to a court with one attachment, its required mail data filled in the form.
+        /// </summary>
+        private static (Outlook.MailItem mail, Form form) DisplayWithMailData(AddInHost host)
         {
-            using var host = new AddInHost();
-            var mail = host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>");
+            var mail = host.CreateMail(AddInHost.CourtAddress);
             mail.Attachments.Add(AddInHost.CreateFile("Klageschrift.pdf"));
             var form = host.Display(mail);
-
             AddInHost.Find<ComboBox>(form, "comboBoxCourtName").SelectedValue = "K4101";
             AddInHost.Find<TextBox>(form, "textBoxSenderReferenceNumber").Text = "12 O 345/26";
             AddInHost.Find<TextBox>(form, "textBoxRecipientReferenceNumber").Text = "AZ-2026-1";
             AddInHost.Find<ComboBox>(form, "comboBoxSubjectArea").SelectedValue = "ZIV";
+            return (mail, form);
+        }
+
+        [Fact]
+        public void SavedFormDataIsRestoredInANewComposeWindow()
+        {
+            using var host = new AddInHost();
+            var (mail, form) = DisplayWithMailData(host);
             AddInHost.Find<ComboBox>(form, "comboBoxSendingPriority").SelectedValue = "002";
             AddInHost.Find<TextBox>(form, "textBoxLitigationIssue").Text = "Kaufpreisforderung";
 
@@ -65,13 +75,7 @@ namespace OutlookAddIn.Tests
         public void SaveWithAnUnclassifiedAttachmentShowsTheAttachmentsTabAndWritesNothing()
         {
             using var host = new AddInHost();
-            var mail = host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>");
-            mail.Attachments.Add(AddInHost.CreateFile("Klageschrift.pdf"));
-            var form = host.Display(mail);
-            AddInHost.Find<ComboBox>(form, "comboBoxCourtName").SelectedValue = "K4101";
-            AddInHost.Find<TextBox>(form, "textBoxSenderReferenceNumber").Text = "12 O 345/26";
-            AddInHost.Find<TextBox>(form, "textBoxRecipientReferenceNumber").Text = "AZ-2026-1";
-            AddInHost.Find<ComboBox>(form, "comboBoxSubjectArea").SelectedValue = "ZIV";
+            var (mail, form) = DisplayWithMailData(host);
 
             AddInHost.Find<Button>(form, "buttonCheckAndSend").PerformClick();
             AddInHost.Pump(300);

@@ -14,7 +14,7 @@ namespace OutlookAddIn.Tests
         public void TransferFolderIsChosenReReadAndRemoved()
         {
             using var host = new AddInHost();
-            var mail = host.CreateMail("Amtsgericht Köln <poststelle@ag-koeln.example.org>");
+            var mail = host.CreateMail(AddInHost.CourtAddress);
             var form = host.Display(mail);
             AddInHost.Find<TabControl>(form, "tabControl").SelectedIndex = 2;
             var folder = Path.GetDirectoryName(AddInHost.CreateFile("Gutachten.pdf"));
