@@ -293,7 +293,7 @@ namespace VSTOAddInWinForms
         private System.Text.Json.JsonSerializerOptions CreateCourtProceedingAttributesSerializerOptions()
         {
             // The converters read their valid pairs from static state, so it has to be set
-            // before Deserialize runs. The state is shared by every use of these
+            // before the serializer runs. The state is shared by every use of these
             // converters.
             Dto.Xoev.RoleNameConverter.SetValidKeyValuePairs(PartyRoleNameList.Entries);
             Dto.Xoev.ServiceDesignationConverter.SetValidKeyValuePairs(PartyServiceDesignationList.Entries);
