@@ -34,13 +34,13 @@ namespace OutlookAddIn.Tests
             AddInHost.Find<TextBox>(form, "textBoxPartyPersonsFirstName").Text = "Erika 2";
             AddInHost.Find<TextBox>(form, "textBoxPartyPersonsLastName").Text = "Mustermann";
             add.PerformClick();
-            Assert.Equal(0, parties.Items.Count);
+            Assert.Empty(parties.Items);
             Assert.StartsWith("Ungültige Zeichen. Erlaubt sind nach DIN 91379 (Datentyp A)", AddInHost.Find<Label>(form, "labelErrorPartyFullPersonsName").Text);
 
             AddInHost.Find<RadioButton>(form, "radioButtonOrganization").Checked = true;
             AddInHost.Find<TextBox>(form, "textBoxPartyName").Text = "Ωmega Beteiligungs GmbH";
             add.PerformClick();
-            Assert.Equal(1, parties.Items.Count);
+            Assert.Single(parties.Items);
         }
     }
 }

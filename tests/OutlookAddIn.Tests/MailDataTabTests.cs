@@ -19,7 +19,7 @@ namespace OutlookAddIn.Tests
             Assert.Equal("K4101", courts.SelectedValue);
 
             filter.Text = "Potsdam";
-            Assert.Equal(0, courts.Items.Count);
+            Assert.Empty(courts.Items);
         }
 
         [Fact]
@@ -52,16 +52,16 @@ namespace OutlookAddIn.Tests
                 var filter = AddInHost.Find<TextBox>(form, "textBoxCourtFilterExpression");
 
                 filter.Text = "Amts%Köln";
-                Assert.Equal(0, courts.Items.Count);
+                Assert.Empty(courts.Items);
                 filter.Text = "O'Brien [*]";
-                Assert.Equal(0, courts.Items.Count);
+                Assert.Empty(courts.Items);
 
                 filter.Text = string.Empty;
                 AddInHost.Find<RadioButton>(form, "radioButtonListFavouriteCourts").Checked = true;
-                Assert.Equal(1, courts.Items.Count);
+                Assert.Single(courts.Items);
                 Assert.Equal("H2201", courts.SelectedValue);
                 filter.Text = "Köln";
-                Assert.Equal(0, courts.Items.Count);
+                Assert.Empty(courts.Items);
             }
             finally
             {
