@@ -56,9 +56,10 @@ namespace VSTOAddInWinForms
             CourtSelectionTable.Columns.Add(KeyColumnName, typeof(string));
             CourtSelectionTable.Columns.Add(ValueColumnName, typeof(string));
             CourtSelectionTable.Columns.Add(FavouriteColumnName, typeof(bool));
+            var favouriteCourts = AppConfig.FavouriteCourtList;
             foreach (var court in CourtList.Entries)
             {
-                CourtSelectionTable.Rows.Add(court.Key, court.Value, AppConfig.FavouriteCourtList.Contains(court.Key));
+                CourtSelectionTable.Rows.Add(court.Key, court.Value, favouriteCourts.Contains(court.Key));
             }
 
             InitializeComponent();
