@@ -75,11 +75,11 @@ namespace OutlookAddIn
                 // Serilog's own internal errors go to the console.
                 SelfLog.Enable(msg => Console.WriteLine(msg));
 
-                if (_logger == null)
+                // Building the configuration reads Logger once more and builds the one logger
+                // there, so the configuration is read before the logger is looked for.
+                if (AppConfig.Logger == null)
                 {
                     var loggerConfiguration = new LoggerConfiguration();
-                    // Reading AppConfig here can build the configuration, which in turn reads
-                    // Logger. That nested read finds _logger still null.
                     loggerConfiguration.MinimumLevel.Is(AppConfig.LogLevel);
 
                     if (AppConfig.EnableDebugConsoleLog == true)

@@ -26,7 +26,7 @@ namespace OutlookAddIn.Tests
             Assert.Equal(12, host.AddIn.CourtList.Entries.Count);
             Assert.Equal("VS - NUR FÜR DEN DIENSTGEBRAUCH", host.AddIn.DocumentConfidentialityList.Entries["001"]);
             Assert.Equal(1000, ThisAddIn.AppConfig.MaxNumberOfFiles);
-            Assert.NotNull(ThisAddIn.AppConfig.Logger);
+            Assert.Same(ThisAddIn.Logger, ThisAddIn.AppConfig.Logger);
             Assert.True(File.Exists(Path.Combine(ThisAddIn.AppConfig.LogFileDirectory, $"ERV-Outlook-AddIn-{DateTime.Now:yyyyMMdd}.log")));
         }
 
