@@ -66,6 +66,8 @@ namespace OutlookAddIn.Tests
             AddInHost.Find<Button>(form, "buttonCourtListAction").PerformClick();
 
             Assert.Contains("K4201", new AppConfig(new Properties.Settings(), null).FavouriteCourtList);
+            var localData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            Assert.Contains(Directory.GetFiles(localData, "user.config", SearchOption.AllDirectories), path => File.ReadAllText(path).Contains("K4201"));
             Assert.True(AddInHost.Find<RadioButton>(form, "radioButtonListFavouriteCourts").Checked);
             ThisAddIn.AppConfig.RemoveFavouriteCourt("K4201");
         }

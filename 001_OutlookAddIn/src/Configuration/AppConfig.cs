@@ -54,7 +54,7 @@ namespace OutlookAddIn.Configuration
             if (!FavouriteCourts.Contains(key))
             {
                 FavouriteCourts.Add(key);
-                _settings.Save();
+                SaveFavouriteCourts();
                 Logger?.Information("Court {key} added to the favourites", key);
             }
             return FavouriteCourts.Count;
@@ -65,10 +65,20 @@ namespace OutlookAddIn.Configuration
             if (FavouriteCourts.Contains(key))
             {
                 FavouriteCourts.Remove(key);
-                _settings.Save();
+                SaveFavouriteCourts();
                 Logger?.Information("Court {key} removed from the favourites", key);
             }
             return FavouriteCourts.Count;
+        }
+
+        /// <summary>
+        /// The collection is assigned back before saving: a settings provider may save a collection
+        /// only when it was assigned, not when it was changed in place (as Mono's does).
+        /// </summary>
+        private void SaveFavouriteCourts()
+        {
+            _settings.FavouriteCourts = FavouriteCourts;
+            _settings.Save();
         }
 
         private StringCollection FavouriteCourts => _settings.FavouriteCourts ??= new StringCollection();

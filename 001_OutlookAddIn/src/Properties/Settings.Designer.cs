@@ -2,7 +2,6 @@ namespace OutlookAddIn.Properties {
 
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.PublicSettingsSingleFileGenerator", "17.0.0.0")]
-    [global::System.Configuration.SettingsProviderAttribute(typeof(global::OutlookAddIn.Configuration.SettingsFileProvider))]
     public sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
 
         [global::System.Configuration.UserScopedSettingAttribute()]
