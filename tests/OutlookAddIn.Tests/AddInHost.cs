@@ -84,41 +84,38 @@ namespace OutlookAddIn.Tests
         /// <summary>
         /// Closes the next modal message box shown, and hands its text to the caller.
         /// </summary>
-        public static System.Windows.Forms.Timer CloseNextMessageBox(Action<string> shown)
+        public static System.Windows.Forms.Timer CloseNextMessageBox(Action<string> shown) => WhenNextModalFormShows(messageBox =>
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (sender, e) =>
-            {
-                var messageBox = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (messageBox != null)
-                {
-                    timer.Stop();
-                    // Mono's message box draws its text itself and keeps it in a field.
-                    shown(messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(messageBox) as string);
-                    messageBox.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
+            // Mono's message box draws its text itself and keeps it in a field.
+            shown(messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(messageBox) as string);
+            messageBox.Close();
+        });
 
         /// <summary>
         /// Answers the next folder dialog with the folder given, as the user would.
         /// </summary>
-        public static System.Windows.Forms.Timer ChooseFolderInNextDialog(string path)
+        public static System.Windows.Forms.Timer ChooseFolderInNextDialog(string path) => WhenNextModalFormShows(dialogForm =>
+        {
+            // Mono's dialog window knows the dialog it belongs to.
+            var dialog = (FolderBrowserDialog)typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic)
+                .GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogForm);
+            dialog.SelectedPath = path;
+            dialogForm.DialogResult = DialogResult.OK;
+        });
+
+        /// <summary>
+        /// Acts once on the next modal window, which runs its own message loop.
+        /// </summary>
+        private static System.Windows.Forms.Timer WhenNextModalFormShows(Action<Form> act)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
-                var dialogForm = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialogForm != null)
+                var modalForm = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (modalForm != null)
                 {
                     timer.Stop();
-                    // Mono's dialog window knows the dialog it belongs to.
-                    var dialog = (FolderBrowserDialog)typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic)
-                        .GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogForm);
-                    dialog.SelectedPath = path;
-                    dialogForm.DialogResult = DialogResult.OK;
+                    act(modalForm);
                 }
             };
             timer.Start();
