@@ -67,7 +67,8 @@ namespace OutlookAddIn.Tests
 
             Assert.Contains("K4201", new AppConfig(new Properties.Settings(), null).FavouriteCourtList);
             var localData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            Assert.Contains(Directory.GetFiles(localData, "user.config", SearchOption.AllDirectories), path => File.ReadAllText(path).Contains("K4201"));
+            var savedSettings = Directory.GetFiles(localData, "user.config", SearchOption.AllDirectories).Select(File.ReadAllText);
+            Assert.Contains(savedSettings, text => text.Contains("K4201") && text.Contains("<value>ERV-Outlook-AddIn</value>"));
             Assert.True(AddInHost.Find<RadioButton>(form, "radioButtonListFavouriteCourts").Checked);
             ThisAddIn.AppConfig.RemoveFavouriteCourt("K4201");
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 
@@ -72,12 +73,13 @@ namespace OutlookAddIn.Configuration
         }
 
         /// <summary>
-        /// The collection is assigned back before saving: a settings provider may save a collection
-        /// only when it was assigned, not when it was changed in place (as Mono's does).
+        /// Every loaded value is assigned back before saving: Mono's provider writes a value read from
+        /// its default as empty, and a collection changed in place only when it was assigned.
         /// </summary>
         private void SaveFavouriteCourts()
         {
-            _settings.FavouriteCourts = FavouriteCourts;
+            foreach (SettingsPropertyValue value in _settings.PropertyValues)
+                value.PropertyValue = value.PropertyValue;
             _settings.Save();
         }
 
