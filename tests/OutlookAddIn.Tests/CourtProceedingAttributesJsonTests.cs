@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
+using System.Threading.Tasks;
 
 using VSTOAddInWinForms.Dto;
 using VSTOAddInWinForms.Dto.Xoev;
@@ -81,11 +82,16 @@ namespace OutlookAddIn.Tests
         }
 
         [Fact]
-        public void BothDesignationsAreNotWritten()
+        public void BothDesignationsAreNotWrittenAndNeitherIsWrittenAsNull()
         {
             var selection = new RoleDesignationSelection { ServiceDesignation = new ServiceDesignation { Key = "001" }, OtherRoleDesignation = "Syndikus" };
 
             Assert.Throws<InvalidOperationException>(() => JsonSerializer.Serialize(selection, CreateOptions()));
+
+            var role = new Role { RoleName = new RoleName { Key = "001" }, RoleDesignationSelection = new RoleDesignationSelection() };
+            var json = JsonSerializer.Serialize(role, CreateOptions());
+            Assert.Contains("\"auswahl_bezeichnung\":null", json);
+            Assert.Null(JsonSerializer.Deserialize<Role>(json, CreateOptions()).RoleDesignationSelection);
         }
 
         [Fact]
@@ -97,6 +103,11 @@ namespace OutlookAddIn.Tests
             var codeList = JsonSerializer.Deserialize<JSONCodelistEntity>(json);
 
             Assert.Equal(new Dictionary<string, string> { ["001"] = "Kläger", ["002"] = "Beklagter" }, codeList.Entries);
+            // Reading past an empty list would not end, so the read is given five seconds.
+            var emptyCodeList = Task.Run(() => JsonSerializer.Deserialize<JSONCodelistEntity>("{\"daten\":[],\"metadaten\":{\"version\":\"2.0\"}}"));
+            Assert.True(emptyCodeList.Wait(5000));
+            Assert.Empty(emptyCodeList.Result.Entries);
+            Assert.Equal("2.0", emptyCodeList.Result.MetaData.Version);
             Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc), codeList.MetaData.ValidFrom.ToUniversalTime());
             Assert.Equal(DateTimeOffset.FromUnixTimeMilliseconds(1704067200000).LocalDateTime,
                 JsonSerializer.Deserialize<JSONCodelistMetaData>("{\"gueltigAb\":1704067200000}").ValidFrom);

@@ -263,8 +263,12 @@ namespace VSTOAddInWinForms.Dto.Xoev
 
         public override void Write(Utf8JsonWriter writer, RoleDesignationSelection value, JsonSerializerOptions options)
         {
+            // A converter must write a value, so a selection with neither designation is null.
             if (value.ServiceDesignation == null && string.IsNullOrEmpty(value.OtherRoleDesignation))
+            {
+                writer.WriteNullValue();
                 return;
+            }
 
             // This is the same exclusivity rule as on read, so a written value can be read back.
             if (value.ServiceDesignation != null && value.OtherRoleDesignation.IsNotNullOrEmpty())

@@ -24,6 +24,9 @@ namespace VSTOAddInWinForms.Helper.JsonConverters
 
             reader.Read();
 
+            // An empty array ends here; the loop below would read on into the JSON after it.
+            if (reader.TokenType == JsonTokenType.EndArray) return dictionary;
+
             var previousTokenType = reader.TokenType;
 
             List<string> keyValue = null;
