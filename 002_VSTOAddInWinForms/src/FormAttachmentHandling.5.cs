@@ -66,12 +66,12 @@ namespace VSTOAddInWinForms
             }
 
             /// <summary>
-            /// The hash comes from the COM wrapper object rather than from EntryID, so two equal
-            /// recipients need not give the same hash in hashed collections.
+            /// The hash comes from EntryID, so equal recipients give the same hash even when they
+            /// come in separate COM wrapper objects.
             /// </summary>
             public override int GetHashCode(Recipient obj)
             {
-                return obj.GetHashCode();
+                return obj.EntryID.GetHashCode();
             }
         }
 
@@ -89,15 +89,15 @@ namespace VSTOAddInWinForms
             public NullToBooleanConverter(Control control, string propertyName, Object dataSource, string dataMember)
             : base(propertyName, dataSource, dataMember, true, DataSourceUpdateMode.OnPropertyChanged)
             {
-                // The handler runs on every format pass, so the message box appears each time the
-                // bound value is pushed to the control.
+                // The handler runs on every format pass, and writes each formatted value to the
+                // debug output.
                 this.Format += new ConvertEventHandler(NullToBoolean_Format);
             }
 
             private void NullToBoolean_Format(object sender, ConvertEventArgs e)
             {
                 e.Value = e.Value != null;
-                MessageBox.Show(String.Format("Format: {0}", e.Value));
+                System.Diagnostics.Debug.WriteLine(String.Format("Format: {0}", e.Value));
             }
         }
 

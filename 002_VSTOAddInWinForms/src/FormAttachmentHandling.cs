@@ -439,6 +439,8 @@ namespace VSTOAddInWinForms
             {
                 Logger.Debug($"{stopwatch.Elapsed} > error while executing {nameof(buttonCheckAndSend_Click)}");
 
+                // The form is made usable again, so the user can correct the input and save anew.
+                setFormAsReadyAfterLoading();
                 MessageBox.Show(ex.Message);
             }
 

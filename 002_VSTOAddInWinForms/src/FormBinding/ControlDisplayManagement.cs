@@ -23,7 +23,7 @@ internal class ControlDisplayManagement : INotifyPropertyChanged
 		set
 		{
 			enableCheckBoxUseTransferFolder = value;
-			OnPropertyChanged(nameof(enableCheckBoxUseTransferFolder));
+			OnPropertyChanged(nameof(EnableCheckBoxUseTransferFolder));
 		}
 	}
 
