@@ -532,10 +532,10 @@ namespace VSTOAddInWinForms
                 else if (rb == radioElementSignatur && rb.Checked)
                 {
                     var ext = Path.GetExtension(current.DisplayName);
-                    // Only detached-signature extensions may be marked as Signature. Contains
-                    // compares ordinally and is case-sensitive, so ".P7S" is not accepted.
+                    // Only detached-signature extensions may be marked as Signature. The extension
+                    // is lowercased as the file name check does, so ".P7S" is accepted.
                     var signatureExtensions = new[] { ".p7s", ".p7m", ".pkcs7", ".sig", ".cms" };
-                    if (!signatureExtensions.Contains(ext))
+                    if (!signatureExtensions.Contains(ext.ToLowerInvariant()))
                     {
                         _ = MessageBox.Show("Bei dem Anhang muss es sich um eine abgesetzte Signatur handeln, damit diese Auswahl getroffen werden kann.");
                         // The selection is reverted. Original is re-checked only if the entry

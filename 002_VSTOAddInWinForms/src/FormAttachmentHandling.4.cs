@@ -566,6 +566,10 @@ namespace VSTOAddInWinForms
             textBoxAddressHousenumber.Clear();
             textBoxAddressZipcode.Clear();
             textBoxAddressCity.Clear();
+            // With no participant shown there is nothing to update or remove; selecting one
+            // enables the buttons again.
+            buttonUpdateParty.Enabled = false;
+            buttonRemoveParty.Enabled = false;
         }
 
         /// <summary>

@@ -87,8 +87,11 @@ public class ToggleButton : CheckBox
             ? (ActiveColor, onToggleColor, Width - Height + 1)
             : (offBackColor, offToggleColor, 2);
 
-        g.FillPath(new SolidBrush(backColor), GetFigurePath());
-        g.FillEllipse(new SolidBrush(toggleColor),
+        using var backBrush = new SolidBrush(backColor);
+        using var figurePath = GetFigurePath();
+        using var toggleBrush = new SolidBrush(toggleColor);
+        g.FillPath(backBrush, figurePath);
+        g.FillEllipse(toggleBrush,
             new Rectangle(toggleX, 2, toggleSize, toggleSize));
     }
 }

@@ -78,10 +78,10 @@ namespace VSTOAddInWinForms.Dto.Attachments
         {
             if (obj is AttachmentEntry other)
             {
-                // Entries without an AttachmentId never compare equal.
+                // An entry without an AttachmentId equals only itself.
                 if (AttachmentId == null || other.AttachmentId == null)
                 {
-                    return false;
+                    return ReferenceEquals(this, other);
                 }
                 else
                 {
