@@ -14,9 +14,14 @@ namespace Microsoft.Office.Interop.Outlook
     [Guid("00063045-0000-0000-C000-000000000046")]
     public interface Recipient
     {
+        // Early-bound calls through this dual interface go by vtable slot, so each _VtblGap
+        // member holds the slots of Outlook's members not declared here, in Outlook's order:
+        // Application, Class, Session and Parent; AutoResponse (get, set) and DisplayType; Index
+        // and MeetingResponseStatus; Resolved, TrackingStatus and TrackingStatusTime (get, set).
+        void _VtblGap1_4();
+
         /// <summary>
-        /// Each DispId must match the COM dispatch id, since calls are bound by id rather than by
-        /// member name or order.
+        /// Each DispId must match the COM dispatch id, which late-bound calls use.
         /// </summary>
         [DispId(12291)]
         string Address
@@ -43,6 +48,8 @@ namespace Microsoft.Office.Interop.Outlook
             set;
         }
 
+        void _VtblGap2_3();
+
         [DispId(61470)]
         string EntryID
         {
@@ -52,6 +59,8 @@ namespace Microsoft.Office.Interop.Outlook
             get;
         }
 
+        void _VtblGap3_2();
+
         [DispId(12289)]
         string Name
         {
@@ -60,6 +69,8 @@ namespace Microsoft.Office.Interop.Outlook
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
         }
+
+        void _VtblGap4_5();
 
         [DispId(3093)]
         int Type

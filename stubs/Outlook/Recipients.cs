@@ -96,6 +96,15 @@ namespace Microsoft.Office.Interop.Outlook
             AddressEntry = new AddressEntry(Address);
         }
 
+        // The slots of Outlook's members that the add-in does not call.
+        void Recipient._VtblGap1_4() { }
+
+        void Recipient._VtblGap2_3() { }
+
+        void Recipient._VtblGap3_2() { }
+
+        void Recipient._VtblGap4_5() { }
+
         public string Address { get; }
 
         public AddressEntry AddressEntry { get; set; }
