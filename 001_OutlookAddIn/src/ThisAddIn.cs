@@ -192,9 +192,13 @@ namespace OutlookAddIn
 
         private void ThisAddIn_Shutdown(object sender, EventArgs e)
         {
-            // This flushes the static Log.Logger. Events buffered by the file sink are only
-            // written out if they go through that logger.
+            // This flushes the static Log.Logger. The add-in's own logger is disposed as well, which
+            // writes out and closes its log file; the next start builds the configuration and the
+            // logger anew.
             Log.CloseAndFlush();
+            (_logger as IDisposable)?.Dispose();
+            _logger = null;
+            _appConfig = null;
         }
 
         private void ThisAddIn_Quit()
