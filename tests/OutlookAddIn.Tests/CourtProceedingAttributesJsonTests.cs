@@ -95,7 +95,7 @@ namespace OutlookAddIn.Tests
         }
 
         [Fact]
-        public void CodeListRowsAndValidityDateAreRead()
+        public async Task CodeListRowsAndValidityDateAreRead()
         {
             var json = "{\"metadaten\":{\"kennung\":\"urn:test\",\"version\":\"1.0\",\"gueltigAb\":\"86400000\"},"
                 + "\"daten\":[[\"001\",\"Kläger\",\"zusätzliche Spalte\"],[\"002\",\"Beklagter\"]]}";
@@ -104,10 +104,11 @@ namespace OutlookAddIn.Tests
 
             Assert.Equal(new Dictionary<string, string> { ["001"] = "Kläger", ["002"] = "Beklagter" }, codeList.Entries);
             // Reading past an empty list would not end, so the read is given five seconds.
-            var emptyCodeList = Task.Run(() => JsonSerializer.Deserialize<JSONCodelistEntity>("{\"daten\":[],\"metadaten\":{\"version\":\"2.0\"}}"));
-            Assert.True(emptyCodeList.Wait(5000));
-            Assert.Empty(emptyCodeList.Result.Entries);
-            Assert.Equal("2.0", emptyCodeList.Result.MetaData.Version);
+            var emptyRead = Task.Run(() => JsonSerializer.Deserialize<JSONCodelistEntity>("{\"daten\":[],\"metadaten\":{\"version\":\"2.0\"}}"));
+            Assert.Same(emptyRead, await Task.WhenAny(emptyRead, Task.Delay(5000)));
+            var emptyCodeList = await emptyRead;
+            Assert.Empty(emptyCodeList.Entries);
+            Assert.Equal("2.0", emptyCodeList.MetaData.Version);
             Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc), codeList.MetaData.ValidFrom.ToUniversalTime());
             Assert.Equal(DateTimeOffset.FromUnixTimeMilliseconds(1704067200000).LocalDateTime,
                 JsonSerializer.Deserialize<JSONCodelistMetaData>("{\"gueltigAb\":1704067200000}").ValidFrom);
