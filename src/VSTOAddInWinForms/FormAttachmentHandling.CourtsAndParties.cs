@@ -14,8 +14,6 @@ using VSTOAddInWinForms.Extensions;
 using static VSTOAddInWinForms.Properties.Resources;
 using static VSTOAddInWinForms.Dto.Attachments.AttachmentTypeEnum;
 
-using DataViewRow = System.Data.DataRowView;
-
 namespace VSTOAddInWinForms
 {
     // Disable Warning for Windows Forms Designer generated code
@@ -223,7 +221,7 @@ namespace VSTOAddInWinForms
         {
             // The row is read before the radio button is switched, because the switch reapplies
             // the filter and moves the combo box selection to the first matching row.
-            if (comboBoxCourtName.SelectedItem is DataViewRow currentCourt)
+            if (comboBoxCourtName.SelectedItem is DataRowView currentCourt)
             {
                 string courtName = currentCourt.Row[KeyColumnName] as string;
                 if (radioButtonListFavouriteCourts.Checked)
@@ -727,21 +725,21 @@ namespace VSTOAddInWinForms
 
         private void comboBoxDocumentConfidentiality_MouseHover(object sender, EventArgs e)
         {
-            ComboBox comboBoxComparisonResult = (ComboBox)sender;
+            ComboBox comboBox = (ComboBox)sender;
             // SelectedValue is expected to be a string code. Only the two codes below get a hint,
             // and any other code shows no tooltip.
-            string documentConfidentialityCode = (string)comboBoxComparisonResult.SelectedValue;
+            string documentConfidentialityCode = (string)comboBox.SelectedValue;
 
             if (documentConfidentialityCode.IsNotNullOrEmpty())
             {
                 if (documentConfidentialityCode == "001")
                 {
-                    toolTipDocumentConfidentiality.Show("Der Wert \"VERSCHLUSSSACHE - NUR FÜR DEN DIENSTGEBRAUCH\" muss angegeben werden,\r\nwenn die Nachricht Informationen oder Dokumente beinhaltet,\r\nderen Kenntnisnahme durch Unbefugte\r\nfür die Interessen der Bundesrepublik Deutschland oder eines ihrer Länder\r\nnachteilig sein kann (vgl. § 2 Abs. 2 Nr. 4 Verschlusssachenanweisung).", comboBoxComparisonResult);
+                    toolTipDocumentConfidentiality.Show("Der Wert \"VERSCHLUSSSACHE - NUR FÜR DEN DIENSTGEBRAUCH\" muss angegeben werden,\r\nwenn die Nachricht Informationen oder Dokumente beinhaltet,\r\nderen Kenntnisnahme durch Unbefugte\r\nfür die Interessen der Bundesrepublik Deutschland oder eines ihrer Länder\r\nnachteilig sein kann (vgl. § 2 Abs. 2 Nr. 4 Verschlusssachenanweisung).", comboBox);
                 }
 
                 if (documentConfidentialityCode == "002")
                 {
-                    toolTipDocumentConfidentiality.Show("Vertraulich zu behandelnde Dokumente und Vorgänge sind solche,\r\ndie nicht als Verschlusssache eingestuft sind,\r\nfür die der Absender aber aus bestimmten Gründen,\r\neine vom Regelbetrieb abweichende Behandlung,\r\nz. B. durch eingeschränkten Zugriff innerhalb der Behörde,\r\nempfiehlt (z.B. bei Verfahren gegen Personen des öffentlichen Lebens,\r\nWirtschaftsstreitigkeiten mit sehr hohen Streitwerten, Staatsschutzsachen).", comboBoxComparisonResult);
+                    toolTipDocumentConfidentiality.Show("Vertraulich zu behandelnde Dokumente und Vorgänge sind solche,\r\ndie nicht als Verschlusssache eingestuft sind,\r\nfür die der Absender aber aus bestimmten Gründen,\r\neine vom Regelbetrieb abweichende Behandlung,\r\nz. B. durch eingeschränkten Zugriff innerhalb der Behörde,\r\nempfiehlt (z.B. bei Verfahren gegen Personen des öffentlichen Lebens,\r\nWirtschaftsstreitigkeiten mit sehr hohen Streitwerten, Staatsschutzsachen).", comboBox);
                 }
             }
         }

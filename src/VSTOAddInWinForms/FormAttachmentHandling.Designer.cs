@@ -117,15 +117,15 @@ namespace VSTOAddInWinForms
             this.groupFileDetails = new GroupBox();
             this.labelAttachmentFilenameError = new Label();
             this.panelAttachmentAttributes = new Panel();
-            this.label3 = new Label();
+            this.labelSeparatorBelowConfidentiality = new Label();
             this.labelForDocumentConfidentiality = new Label();
             this.comboBoxDocumentConfidentiality = new ComboBox();
             this.labelErrorComponent = new Label();
             this.labelForComponent = new Label();
             this.radioElementSignatur = new RadioButton();
             this.radioElementOriginal = new RadioButton();
-            this.label1 = new Label();
-            this.label2 = new Label();
+            this.labelSeparatorBelowRecordInspection = new Label();
+            this.labelSeparatorBelowDocumentClass = new Label();
             this.labelErrorDocumentclass = new Label();
             this.labelForDocumentClass = new Label();
             this.checkBoxRecordInspection = new CheckBox();
@@ -1279,15 +1279,15 @@ namespace VSTOAddInWinForms
             this.panelAttachmentAttributes.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
             | AnchorStyles.Right)));
             this.panelAttachmentAttributes.BackColor = Color.Transparent;
-            this.panelAttachmentAttributes.Controls.Add(this.label3);
+            this.panelAttachmentAttributes.Controls.Add(this.labelSeparatorBelowConfidentiality);
             this.panelAttachmentAttributes.Controls.Add(this.labelForDocumentConfidentiality);
             this.panelAttachmentAttributes.Controls.Add(this.comboBoxDocumentConfidentiality);
             this.panelAttachmentAttributes.Controls.Add(this.labelErrorComponent);
             this.panelAttachmentAttributes.Controls.Add(this.labelForComponent);
             this.panelAttachmentAttributes.Controls.Add(this.radioElementSignatur);
             this.panelAttachmentAttributes.Controls.Add(this.radioElementOriginal);
-            this.panelAttachmentAttributes.Controls.Add(this.label1);
-            this.panelAttachmentAttributes.Controls.Add(this.label2);
+            this.panelAttachmentAttributes.Controls.Add(this.labelSeparatorBelowRecordInspection);
+            this.panelAttachmentAttributes.Controls.Add(this.labelSeparatorBelowDocumentClass);
             this.panelAttachmentAttributes.Controls.Add(this.labelErrorDocumentclass);
             this.panelAttachmentAttributes.Controls.Add(this.labelForDocumentClass);
             this.panelAttachmentAttributes.Controls.Add(this.checkBoxRecordInspection);
@@ -1297,15 +1297,15 @@ namespace VSTOAddInWinForms
             this.panelAttachmentAttributes.Size = new Size(369, 357);
             this.panelAttachmentAttributes.TabIndex = 6;
             // 
-            // label3
+            // labelSeparatorBelowConfidentiality
             // 
-            this.label3.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
+            this.labelSeparatorBelowConfidentiality.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
             | AnchorStyles.Right)));
-            this.label3.BorderStyle = BorderStyle.Fixed3D;
-            this.label3.Location = new Point(9, 185);
-            this.label3.Name = "label3";
-            this.label3.Size = new Size(349, 2);
-            this.label3.TabIndex = 16;
+            this.labelSeparatorBelowConfidentiality.BorderStyle = BorderStyle.Fixed3D;
+            this.labelSeparatorBelowConfidentiality.Location = new Point(9, 185);
+            this.labelSeparatorBelowConfidentiality.Name = "labelSeparatorBelowConfidentiality";
+            this.labelSeparatorBelowConfidentiality.Size = new Size(349, 2);
+            this.labelSeparatorBelowConfidentiality.TabIndex = 16;
             // 
             // labelForDocumentConfidentiality
             // 
@@ -1376,25 +1376,25 @@ namespace VSTOAddInWinForms
             this.radioElementOriginal.CheckedChanged += new EventHandler(this.radioElementOriginal_CheckedChanged);
             this.radioElementOriginal.Validating += new CancelEventHandler(this.EmailMetadata_Validating);
             // 
-            // label1
+            // labelSeparatorBelowRecordInspection
             // 
-            this.label1.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
+            this.labelSeparatorBelowRecordInspection.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
             | AnchorStyles.Right)));
-            this.label1.BorderStyle = BorderStyle.Fixed3D;
-            this.label1.Location = new Point(10, 245);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(349, 2);
-            this.label1.TabIndex = 10;
+            this.labelSeparatorBelowRecordInspection.BorderStyle = BorderStyle.Fixed3D;
+            this.labelSeparatorBelowRecordInspection.Location = new Point(10, 245);
+            this.labelSeparatorBelowRecordInspection.Name = "labelSeparatorBelowRecordInspection";
+            this.labelSeparatorBelowRecordInspection.Size = new Size(349, 2);
+            this.labelSeparatorBelowRecordInspection.TabIndex = 10;
             // 
-            // label2
+            // labelSeparatorBelowDocumentClass
             // 
-            this.label2.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
+            this.labelSeparatorBelowDocumentClass.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
             | AnchorStyles.Right)));
-            this.label2.BorderStyle = BorderStyle.Fixed3D;
-            this.label2.Location = new Point(10, 94);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(349, 2);
-            this.label2.TabIndex = 11;
+            this.labelSeparatorBelowDocumentClass.BorderStyle = BorderStyle.Fixed3D;
+            this.labelSeparatorBelowDocumentClass.Location = new Point(10, 94);
+            this.labelSeparatorBelowDocumentClass.Name = "labelSeparatorBelowDocumentClass";
+            this.labelSeparatorBelowDocumentClass.Size = new Size(349, 2);
+            this.labelSeparatorBelowDocumentClass.TabIndex = 11;
             // 
             // labelErrorDocumentclass
             // 

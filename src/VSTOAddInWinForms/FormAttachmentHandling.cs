@@ -176,8 +176,8 @@ namespace VSTOAddInWinForms
         private System.Windows.Forms.Button buttonDeleteNetworkFolderEntries;
         private System.Windows.Forms.ToolTip toolTipNetworkFolderButton;
         private System.Windows.Forms.Label labelErrorEmailAttachmentsAttached;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelSeparatorBelowDocumentClass;
+        private System.Windows.Forms.Label labelSeparatorBelowRecordInspection;
         private System.Windows.Forms.GroupBox groupFileDetails;
         private System.Windows.Forms.Label labelAttachmentFilenameError;
         private System.Windows.Forms.Panel panelAttachmentAttributes;
@@ -248,7 +248,7 @@ namespace VSTOAddInWinForms
         private System.Windows.Forms.Label labelErrorPartyOfficeForm;
         private System.Windows.Forms.Label labelErrorAddressStreetAndHousenumber;
         private System.Windows.Forms.Label labelErrorAddressZipcodeAndCity;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labelSeparatorBelowConfidentiality;
         private System.Windows.Forms.Label labelForDocumentConfidentiality;
         private System.Windows.Forms.ComboBox comboBoxDocumentConfidentiality;
         private System.Windows.Forms.ToolTip toolTipDocumentConfidentiality;
@@ -533,24 +533,24 @@ namespace VSTOAddInWinForms
             return (retVal, errorText, checkCourtRecipient);
         }
 
-        private void ToogleDisplayState(CurrentAttachmentState csoa)
+        private void ToogleDisplayState(CurrentAttachmentState attachmentState)
         {
             // The order matters, because later rules override this first setting. Mixed attachment
             // kinds lock the network folder checkbox. E-mail attachments without any network
             // folder attachments also lock it and show their error label.
-            checkBoxEnableNeworkFolder.Enabled = !csoa.MixedAttachments;
-            if (csoa.HasAttachments && csoa.HasEmailAttachments && !csoa.HasNetworkFolderAttachments)
+            checkBoxEnableNeworkFolder.Enabled = !attachmentState.MixedAttachments;
+            if (attachmentState.HasAttachments && attachmentState.HasEmailAttachments && !attachmentState.HasNetworkFolderAttachments)
             {
                 checkBoxEnableNeworkFolder.Enabled = false;
                 labelErrorEmailAttachmentsAttached.Visible = true;
             }
-            if (csoa.MixedAttachments && checkBoxEnableNeworkFolder.Checked)
+            if (attachmentState.MixedAttachments && checkBoxEnableNeworkFolder.Checked)
             {
                 checkBoxEnableNeworkFolder.Enabled = false;
             }
             // The e-mail attachment error label is hidden again only once the list is completely
             // empty.
-            if (!csoa.HasAttachments && labelErrorEmailAttachmentsAttached.Visible)
+            if (!attachmentState.HasAttachments && labelErrorEmailAttachmentsAttached.Visible)
             {
                 labelErrorEmailAttachmentsAttached.Visible = false;
             }

@@ -180,16 +180,16 @@ namespace VSTOAddInWinForms.Extensions
             bool exceedsMaxNumberOfFiles = fileAttachments.Count > appConfig.MaxNumberOfFiles;
             // Attachment.Size is summed as reported by the mail item. For example, two files of
             // 1536 and 2048 give 3584.
-            decimal accumulatedFileSizeKb = fileAttachments.Aggregate((decimal)0, (size, attachment) => size += (decimal)attachment.Size);
+            decimal accumulatedFileSizeBytes = fileAttachments.Aggregate((decimal)0, (size, attachment) => size += (decimal)attachment.Size);
             // The config limit is scaled by 1024 before comparing. For example, a limit of 20
             // gives 20480.
             int maxTotalFileSize = appConfig.MaxTotalFileSizeLimit * 1024;
-            bool exceedsMaxTotalFileSize = accumulatedFileSizeKb > maxTotalFileSize;
+            bool exceedsMaxTotalFileSize = accumulatedFileSizeBytes > maxTotalFileSize;
 
             uint numInvalidFilenames = (uint)attachments.Aggregate(0, (count, attachmentEntry) => attachmentEntry.IsFilenameInvalid ? count + 1 : count);
             bool invalidFilenamesPresent = numInvalidFilenames > 0;
-            bool duplicatedFilenamesPresent = attachments.Any(e => !e.FilenameError.HasFlag(AttachmentFilenameErrorEnum.Valid));
-            bool ambiguousFilenamesPresent = bindingSource.HasDuplicatesByProperty<AttachmentEntry>(nameof(AttachmentEntry.FileName));
+            bool filenamesNotValidPresent = attachments.Any(e => !e.FilenameError.HasFlag(AttachmentFilenameErrorEnum.Valid));
+            bool duplicatedFilenamesPresent = bindingSource.HasDuplicatesByProperty<AttachmentEntry>(nameof(AttachmentEntry.FileName));
 
             return new(
                 true,
@@ -200,10 +200,10 @@ namespace VSTOAddInWinForms.Extensions
                 exceedsMaxNumberOfFiles,
                 invalidFilenamesPresent,
                 numInvalidFilenames,
-                duplicatedFilenamesPresent,
+                filenamesNotValidPresent,
                 (uint)fileAttachments.Count,
-                accumulatedFileSizeKb,
-                ambiguousFilenamesPresent
+                accumulatedFileSizeBytes,
+                duplicatedFilenamesPresent
             );
         }
 

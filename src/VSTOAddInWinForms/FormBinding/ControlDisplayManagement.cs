@@ -16,7 +16,7 @@ internal class ControlDisplayManagement : INotifyPropertyChanged
 	private bool checkCheckboxUseTransferFolder;
 	private bool informationLabelVisible;
 	private bool groupboxFolderSelectionVisible;
-	private bool labelWarningTransferFolderNotEnasbledVisible;
+	private bool labelErrorTransferFolderNotEnabledVisible;
 	public bool EnableCheckBoxUseTransferFolder
 	{
 		get => enableCheckBoxUseTransferFolder;
@@ -62,10 +62,10 @@ internal class ControlDisplayManagement : INotifyPropertyChanged
 	}
 	public bool LabelErrorTransferFolderNotEnabledVisible
 	{
-		get => labelWarningTransferFolderNotEnasbledVisible;
+		get => labelErrorTransferFolderNotEnabledVisible;
 		set
 		{
-			labelWarningTransferFolderNotEnasbledVisible = value;
+			labelErrorTransferFolderNotEnabledVisible = value;
 			OnPropertyChanged(nameof(LabelErrorTransferFolderNotEnabledVisible));
 		}
 	}
