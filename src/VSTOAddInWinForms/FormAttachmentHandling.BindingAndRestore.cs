@@ -394,7 +394,7 @@ namespace VSTOAddInWinForms
 
         private void SetPartyFormData(Dto.SavedEmailMetadata savedState)
         {
-            CourtProceedingAttributes? savedCourtProceedingAttributes = savedState.CourtProceedingAttributes ?? null;
+            CourtProceedingAttributes? savedCourtProceedingAttributes = savedState.CourtProceedingAttributes;
             // This starts from an empty list so that participants from a mail shown earlier do not
             // remain when the saved state has none.
             bindingSourceParticipants.DataSource = new List<Participation>();

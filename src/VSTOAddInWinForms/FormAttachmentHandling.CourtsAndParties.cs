@@ -103,7 +103,7 @@ namespace VSTOAddInWinForms
             if (courtDataView is not null)
             {
                 //  Update filter expression and see if there are matching rows.
-                courtDataView!.RowFilter = GetCourtFilterExpression();
+                courtDataView.RowFilter = GetCourtFilterExpression();
                 
                 //  By default select the first row.
                 if (courtDataView.Count > 0)
@@ -191,7 +191,7 @@ namespace VSTOAddInWinForms
 
         private void radioButtonCourtListCheckedChanged(object sender, EventArgs e)
         {
-            bool? listboxStateHasChanged = false;
+            bool listboxStateHasChanged = false;
             // Switching between the two radio buttons raises CheckedChanged on both of them. Only
             // the button that became checked sets the button text, so the filter is applied once
             // per switch.
@@ -208,7 +208,7 @@ namespace VSTOAddInWinForms
                 listboxStateHasChanged = true;
             }
 
-            if (listboxStateHasChanged == true)
+            if (listboxStateHasChanged)
             {
                 ApplyFilterExpressionToCourtList();
             }
@@ -260,7 +260,7 @@ namespace VSTOAddInWinForms
             {
                 // An indeterminate state counts as unchecked.
                 bool networkFolderCheckboxState = 
-                    (networkFolderCheckbox.CheckState is CheckState.Indeterminate or CheckState.Unchecked) ? false : true;
+                    networkFolderCheckbox.CheckState == CheckState.Checked;
                 
                 labelInformationNetworkFolder.Visible = !networkFolderCheckboxState;
                 

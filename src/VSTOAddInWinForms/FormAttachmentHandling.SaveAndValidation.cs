@@ -151,7 +151,7 @@ namespace VSTOAddInWinForms
                     // On the first attachment that lacks a document class or an Original/Signature
                     // component, the binding source moves to that entry so the detail controls
                     // show it. The break means only that first entry is selected.
-                    if (entry is not null && (entry.DocumentClass.IsNullOrEmpty() || entry.Component == EmailComponent.NotSet))
+                    if (entry.DocumentClass.IsNullOrEmpty() || entry.Component == EmailComponent.NotSet)
                     {
                         attachmentPageError = true;
                         BindingSourceAttachments.Position = i;
@@ -762,8 +762,8 @@ namespace VSTOAddInWinForms
                     var foundFilesInNetworkFolder = AttachmentEntry.CreateListFromFiles(networkFolderPath, Logger).ToDictionary(x => x.AttachmentId, y => y);
 
                     // Anhänge mit AttachmentType NetworkFolderAttachment werden gelöscht, wenn nah der neuen Datenlage die entsprechenden Dateien nicht mehr vorhanden sind
-                    var bindingSourceAttachmentENumerable = ((System.Collections.IEnumerable)BindingSourceAttachments).Cast<AttachmentEntry>();
-                    var unknownTypedAttachments = bindingSourceAttachmentENumerable
+                    var attachmentsInBindingSource = BindingSourceAttachments.Cast<AttachmentEntry>();
+                    var unknownTypedAttachments = attachmentsInBindingSource
                         .Where(ate => ate.AttachmentType == AttachmentTypeEnum.UnknownAttachment).ToList();
                     if (unknownTypedAttachments.Count > 0)
                     {
@@ -777,7 +777,7 @@ namespace VSTOAddInWinForms
                         }
                     }
 
-                    var netWorkAttachmentsInBindingSource = bindingSourceAttachmentENumerable
+                    var netWorkAttachmentsInBindingSource = attachmentsInBindingSource
                         .Where(ate => ate.AttachmentType == AttachmentTypeEnum.NetworkFolderAttachment);
                     // Item1 of the id components is compared with the new folder name, so entries
                     // from any previously chosen folder are dropped.

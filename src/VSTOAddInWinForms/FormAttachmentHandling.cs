@@ -469,9 +469,7 @@ namespace VSTOAddInWinForms
         /// </summary>
         public bool HandleRecipient(bool callWindowClose = false)
         {
-            (bool retVal, string errorText, bool checkCourtRecipient) result = CheckRecipient(Mail);
-            var retVal = result.retVal;
-            var errorText = result.errorText;
+            var (retVal, errorText, checkCourtRecipient) = CheckRecipient(Mail);
 
             if (retVal)
             {
@@ -486,9 +484,9 @@ namespace VSTOAddInWinForms
 
             // The court checkbox is only ever set to checked here. A recipient list without a
             // court leaves the user's earlier choice as it is.
-            if (result.checkCourtRecipient)
+            if (checkCourtRecipient)
             {
-                this.checkBoxRecipientIsCourt.Checked = result.checkCourtRecipient;
+                this.checkBoxRecipientIsCourt.Checked = checkCourtRecipient;
             }
 
             return retVal;
@@ -630,7 +628,7 @@ namespace VSTOAddInWinForms
             try
             {
                 return
-                    (from Recipient r
+                    (from r
                     in mail.Recipients.Cast<Recipient>().Distinct()
                      select GetAddress(r)).ToList();
             }

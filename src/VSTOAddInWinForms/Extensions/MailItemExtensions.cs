@@ -180,7 +180,7 @@ namespace VSTOAddInWinForms.Extensions
             bool exceedsMaxNumberOfFiles = fileAttachments.Count > appConfig.MaxNumberOfFiles;
             // Attachment.Size is summed as reported by the mail item. For example, two files of
             // 1536 and 2048 give 3584.
-            decimal accumulatedFileSizeBytes = fileAttachments.Aggregate((decimal)0, (size, attachment) => size += (decimal)attachment.Size);
+            decimal accumulatedFileSizeBytes = fileAttachments.Aggregate(0m, (size, attachment) => size + attachment.Size);
             // The config limit is scaled by 1024 before comparing. For example, a limit of 20
             // gives 20480.
             int maxTotalFileSize = appConfig.MaxTotalFileSizeLimit * 1024;

@@ -50,9 +50,9 @@ namespace VSTOAddInWinForms.Helper.JsonConverters
             throw new JsonException($"Invalid key '{key}' for {typeToConvert.Name}.");
         }
 
-        public override void Write(Utf8JsonWriter writer, T typeToConvert, JsonSerializerOptions options)
+        public override void Write(Utf8JsonWriter writer, T value, JsonSerializerOptions options)
         {
-            JsonSerializer.Serialize(writer, typeToConvert.Key, typeToConvert.Key.GetType(), options);
+            JsonSerializer.Serialize(writer, value.Key, value.Key.GetType(), options);
         }
     }
 }
