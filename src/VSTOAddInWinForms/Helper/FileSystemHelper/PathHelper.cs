@@ -6,14 +6,6 @@ namespace VSTOAddInWinForms.Helper.FileSystemHelper;
 
 public static class PathHelper
 {
-    // Combines directory with filename
-    public static string GetFilePath(FileInfo file)
-    {
-        if (file == null)
-            throw new ArgumentNullException(nameof(file), "File cannot be null.");
-        return CombinePaths(file.DirectoryName, file.Name);
-    }
-
     // Combines any number of path segments
     public static string CombinePaths(params string[] paths)
     {
